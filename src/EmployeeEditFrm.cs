@@ -2,17 +2,17 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using Mtech.BLL;
-using Mtech.CommonLib;
-using Mtech.Controls;
-using Mtech.Model;
+using Sydanix.BLL;
+using Sydanix.CommonLib;
+using Sydanix.Controls;
+using Sydanix.Model;
 
 namespace EmployeeManage
 {
     /// <summary>
     /// 员工登记窗体
     /// </summary>
-    public partial class EmployeeEditFrm : MtechBaseForm
+    public partial class EmployeeEditFrm : SydanixBaseForm
     {
         EmployeeBLL bll = new EmployeeBLL();
         string strID = string.Empty;
@@ -40,7 +40,7 @@ namespace EmployeeManage
             if ("" != strID)
             {
                 //根据ID取出对象
-                Employee model = bll.GetModel(strID);
+                EmployeeModel model = bll.GetModel(strID);
                 txtEmployeeName.Text = model.EmployeeName;
                 txtEmployeeThing.Text = model.EmployeeThing;
                 txtAddress.Text = model.Address;
@@ -432,7 +432,7 @@ namespace EmployeeManage
                 }
                 model.DelState = "0";
                 model.CreateDate = DataTimeUtil.GetServerTime();
-                model.CreateUser = Mtech.CommonLib.GlobalClass.EmployyID;
+                model.CreateUser = Sydanix.CommonLib.GlobalClass.EmployyID;
                 // This fixed value marks a record that has never been updated. UpdateUser stays
                 // empty until the first edit.
                 model.UpdateDate = DateTime.Parse("1900-01-01 01:01:01.000");
@@ -556,7 +556,7 @@ namespace EmployeeManage
                     model.WorkType = "";
                 }
                 model.UpdateDate = DataTimeUtil.GetServerTime();
-                model.UpdateUser = Mtech.CommonLib.GlobalClass.EmployyID;
+                model.UpdateUser = Sydanix.CommonLib.GlobalClass.EmployyID;
                 model.PreVarchar2 = doubleInputCost.Value.ToString();
                 // In edit mode, a Tag of "0" replaces the stored photo with the one-byte "no
                 // photo" marker. Editing without choosing a new photo therefore clears an existing

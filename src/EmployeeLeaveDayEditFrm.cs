@@ -1,10 +1,10 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Mtech.CommonLib;
-using Mtech.Model;
-using Mtech.BLL;
-using Mtech.Controls;
+using Sydanix.CommonLib;
+using Sydanix.Model;
+using Sydanix.BLL;
+using Sydanix.Controls;
 using DevComponents.Editors.DateTimeAdv;
 using SelectForm;
 
@@ -13,7 +13,7 @@ namespace EmployeeManage
     /// <summary>
     /// 员工请假信息
     /// </summary>
-    public partial class EmployeeLeaveDayEditFrm : MtechBaseForm
+    public partial class EmployeeLeaveDayEditFrm : SydanixBaseForm
     {
         Employee_LeaveDayBLL bll = new Employee_LeaveDayBLL();
         private string strID = string.Empty;

@@ -29,31 +29,31 @@ namespace EmployeeManage
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.btnClose = new Mtech.Controls.MtechBaseButton();
-            this.btnSave = new Mtech.Controls.MtechBaseButton();
+            this.btnClose = new Sydanix.Controls.SydanixBaseButton();
+            this.btnSave = new Sydanix.Controls.SydanixBaseButton();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
-            this.txtLeaveMan = new Mtech.Controls.MtechTextBox();
+            this.txtLeaveMan = new Sydanix.Controls.SydanixTextBox();
             this.labelX1 = new DevComponents.DotNetBar.LabelX();
             this.labelX2 = new DevComponents.DotNetBar.LabelX();
             this.labelX3 = new DevComponents.DotNetBar.LabelX();
             this.labelX4 = new DevComponents.DotNetBar.LabelX();
-            this.dtLeaveStartDate = new Mtech.Controls.MtechDataTimeInput(this.components);
+            this.dtLeaveStartDate = new Sydanix.Controls.SydanixDataTimeInput(this.components);
             this.labelX5 = new DevComponents.DotNetBar.LabelX();
-            this.dtLeaveEndDate = new Mtech.Controls.MtechDataTimeInput(this.components);
-            this.txtRemark = new Mtech.Controls.MtechTextBox();
+            this.dtLeaveEndDate = new Sydanix.Controls.SydanixDataTimeInput(this.components);
+            this.txtRemark = new Sydanix.Controls.SydanixTextBox();
             this.labelX6 = new DevComponents.DotNetBar.LabelX();
-            this.txtApproveMan = new Mtech.Controls.MtechTextBox();
+            this.txtApproveMan = new Sydanix.Controls.SydanixTextBox();
             this.labelX7 = new DevComponents.DotNetBar.LabelX();
-            this.dtApproveDate = new Mtech.Controls.MtechDataTimeInput(this.components);
-            this.cmbLeaveReason = new Mtech.Controls.MtechComboBoxEx(this.components);
-            this.btnLeaveReason = new Mtech.Controls.MtechBaseButton();
-            this.integerInputDays = new Mtech.Controls.MtechIntegerInput(this.components);
-            this.integerInputHours = new Mtech.Controls.MtechIntegerInput(this.components);
+            this.dtApproveDate = new Sydanix.Controls.SydanixDataTimeInput(this.components);
+            this.cmbLeaveReason = new Sydanix.Controls.SydanixComboBoxEx(this.components);
+            this.btnLeaveReason = new Sydanix.Controls.SydanixBaseButton();
+            this.integerInputDays = new Sydanix.Controls.SydanixIntegerInput(this.components);
+            this.integerInputHours = new Sydanix.Controls.SydanixIntegerInput(this.components);
             this.labelX8 = new DevComponents.DotNetBar.LabelX();
             this.labelX9 = new DevComponents.DotNetBar.LabelX();
             this.groupPanel1 = new DevComponents.DotNetBar.Controls.GroupPanel();
             this.labelX10 = new DevComponents.DotNetBar.LabelX();
-            this.wagesmoney = new Mtech.Controls.MtechIntegerInput(this.components);
+            this.wagesmoney = new Sydanix.Controls.SydanixIntegerInput(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.dtLeaveStartDate)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtLeaveEndDate)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtApproveDate)).BeginInit();
@@ -100,7 +100,7 @@ namespace EmployeeManage
             this.txtLeaveMan.ButtonCustom.Visible = true;
             this.txtLeaveMan.ControlDescription = "请假人";
             this.txtLeaveMan.FocusColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(190)))), ((int)(((byte)(99)))));
-            this.txtLeaveMan.InputType = Mtech.Controls.inputType.All;
+            this.txtLeaveMan.InputType = Sydanix.Controls.inputType.All;
             this.txtLeaveMan.IsEmpty = false;
             this.txtLeaveMan.IsRegexvalidation = false;
             this.txtLeaveMan.Location = new System.Drawing.Point(97, 18);
@@ -159,7 +159,7 @@ namespace EmployeeManage
             this.dtLeaveStartDate.ButtonDropDown.Visible = true;
             this.dtLeaveStartDate.ControlDescription = "请假开始时间";
             this.dtLeaveStartDate.CustomFormat = "yyyy\'年\'MM\'月\'dd\'日\'HH\'时\'mm\'分\'";
-            this.dtLeaveStartDate.DatatimeType = Mtech.Controls.MtechDataTimeInput.DataTimeType.None;
+            this.dtLeaveStartDate.DatatimeType = Sydanix.Controls.SydanixDataTimeInput.DataTimeType.None;
             this.dtLeaveStartDate.DtEnd = null;
             this.dtLeaveStartDate.DtStart = null;
             this.dtLeaveStartDate.Format = DevComponents.Editors.eDateTimePickerFormat.Custom;
@@ -205,7 +205,7 @@ namespace EmployeeManage
             this.dtLeaveEndDate.ButtonDropDown.Visible = true;
             this.dtLeaveEndDate.ControlDescription = "请假结束时间";
             this.dtLeaveEndDate.CustomFormat = "yyyy\'年\'MM\'月\'dd\'日\'HH\'时\'mm\'分\'";
-            this.dtLeaveEndDate.DatatimeType = Mtech.Controls.MtechDataTimeInput.DataTimeType.None;
+            this.dtLeaveEndDate.DatatimeType = Sydanix.Controls.SydanixDataTimeInput.DataTimeType.None;
             this.dtLeaveEndDate.DtEnd = null;
             this.dtLeaveEndDate.DtStart = null;
             this.dtLeaveEndDate.Format = DevComponents.Editors.eDateTimePickerFormat.Custom;
@@ -239,7 +239,7 @@ namespace EmployeeManage
             this.txtRemark.Border.Class = "TextBoxBorder";
             this.txtRemark.ControlDescription = "";
             this.txtRemark.FocusColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(190)))), ((int)(((byte)(99)))));
-            this.txtRemark.InputType = Mtech.Controls.inputType.All;
+            this.txtRemark.InputType = Sydanix.Controls.inputType.All;
             this.txtRemark.IsEmpty = true;
             this.txtRemark.IsRegexvalidation = false;
             this.txtRemark.Location = new System.Drawing.Point(98, 134);
@@ -267,7 +267,7 @@ namespace EmployeeManage
             this.txtApproveMan.ButtonCustom.Visible = true;
             this.txtApproveMan.ControlDescription = "批准人";
             this.txtApproveMan.FocusColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(190)))), ((int)(((byte)(99)))));
-            this.txtApproveMan.InputType = Mtech.Controls.inputType.All;
+            this.txtApproveMan.InputType = Sydanix.Controls.inputType.All;
             this.txtApproveMan.IsEmpty = false;
             this.txtApproveMan.IsRegexvalidation = false;
             this.txtApproveMan.Location = new System.Drawing.Point(97, 190);
@@ -295,7 +295,7 @@ namespace EmployeeManage
             this.dtApproveDate.ButtonDropDown.Visible = true;
             this.dtApproveDate.ControlDescription = "批准时间";
             this.dtApproveDate.CustomFormat = "yyyy\'年\'MM\'月\'dd\'日\'HH\'时\'mm\'分\'";
-            this.dtApproveDate.DatatimeType = Mtech.Controls.MtechDataTimeInput.DataTimeType.None;
+            this.dtApproveDate.DatatimeType = Sydanix.Controls.SydanixDataTimeInput.DataTimeType.None;
             this.dtApproveDate.DtEnd = null;
             this.dtApproveDate.DtStart = null;
             this.dtApproveDate.Format = DevComponents.Editors.eDateTimePickerFormat.Custom;
@@ -505,30 +505,30 @@ namespace EmployeeManage
         }
 
         #endregion
-        private Mtech.Controls.MtechBaseButton btnClose;
-        private Mtech.Controls.MtechBaseButton btnSave;
+        private Sydanix.Controls.SydanixBaseButton btnClose;
+        private Sydanix.Controls.SydanixBaseButton btnSave;
         private System.Windows.Forms.Timer timer1;
-        private Mtech.Controls.MtechTextBox txtLeaveMan;
+        private Sydanix.Controls.SydanixTextBox txtLeaveMan;
         private DevComponents.DotNetBar.LabelX labelX1;
         private DevComponents.DotNetBar.LabelX labelX2;
         private DevComponents.DotNetBar.LabelX labelX3;
         private DevComponents.DotNetBar.LabelX labelX4;
-        private Mtech.Controls.MtechDataTimeInput dtLeaveStartDate;
+        private Sydanix.Controls.SydanixDataTimeInput dtLeaveStartDate;
         private DevComponents.DotNetBar.LabelX labelX5;
-        private Mtech.Controls.MtechDataTimeInput dtLeaveEndDate;
-        private Mtech.Controls.MtechTextBox txtRemark;
+        private Sydanix.Controls.SydanixDataTimeInput dtLeaveEndDate;
+        private Sydanix.Controls.SydanixTextBox txtRemark;
         private DevComponents.DotNetBar.LabelX labelX6;
-        private Mtech.Controls.MtechTextBox txtApproveMan;
+        private Sydanix.Controls.SydanixTextBox txtApproveMan;
         private DevComponents.DotNetBar.LabelX labelX7;
-        private Mtech.Controls.MtechDataTimeInput dtApproveDate;
-        private Mtech.Controls.MtechComboBoxEx cmbLeaveReason;
-        private Mtech.Controls.MtechBaseButton btnLeaveReason;
-        private Mtech.Controls.MtechIntegerInput integerInputDays;
-        private Mtech.Controls.MtechIntegerInput integerInputHours;
+        private Sydanix.Controls.SydanixDataTimeInput dtApproveDate;
+        private Sydanix.Controls.SydanixComboBoxEx cmbLeaveReason;
+        private Sydanix.Controls.SydanixBaseButton btnLeaveReason;
+        private Sydanix.Controls.SydanixIntegerInput integerInputDays;
+        private Sydanix.Controls.SydanixIntegerInput integerInputHours;
         private DevComponents.DotNetBar.LabelX labelX8;
         private DevComponents.DotNetBar.LabelX labelX9;
         private DevComponents.DotNetBar.Controls.GroupPanel groupPanel1;
-        private Mtech.Controls.MtechIntegerInput wagesmoney;
+        private Sydanix.Controls.SydanixIntegerInput wagesmoney;
         private DevComponents.DotNetBar.LabelX labelX10;
     }
 }

@@ -588,7 +588,7 @@ namespace EmployeeManage
         }
         protected override void BaseQuery()
         {
-            Table = bll.GetList(-1, strWhere, "EmployeeThing").Tables[0];
+            Table = bll.GetList(-1, " DelState =0 " + strWhere, "EmployeeThing").Tables[0];
             this.dataBind();
         }
         protected override void GVMouseDown()
