@@ -119,6 +119,8 @@ namespace Sydanix.Controls
 
         private void SydanixDGVManangeForm_Load(object sender, EventArgs e)
         {
+            // Mono docks the grid over the bottom controls on an auto-sized form; the size is kept as it is.
+            AutoSize = false;
             FormLoad();
         }
 

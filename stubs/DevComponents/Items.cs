@@ -125,7 +125,6 @@ namespace DevComponents.DotNetBar
             foreach (BaseItem item in Items)
             {
                 ToolStripButton button = new ToolStripButton();
-                button.Name = item.Name;
                 button.TextImageRelation = TextImageRelation.ImageAboveText;
                 BaseItem shown = item;
                 button.Click += delegate { shown.RaiseClick(); };
@@ -146,6 +145,7 @@ namespace DevComponents.DotNetBar
 
         private static void Show(BaseItem item, ToolStripItem button)
         {
+            button.Name = item.Name;
             button.Text = item.Text;
             button.Image = item.Image;
             button.ToolTipText = item.Tooltip;
