@@ -108,10 +108,94 @@ namespace EmployeeManage.Tests
             return (T)parent.Controls.Find(name, true).Single();
         }
 
-        /// <summary>Lets the message loop run queued work (BeginInvoke, layout).</summary>
-        public static void Pump()
+        /// <summary>Clicks the toolbar button or menu entry of that name in a form.</summary>
+        public static void Click(Control parent, string name)
         {
-            Application.DoEvents();
+            ToolStripItem item = AllControls(parent).OfType<ToolStrip>()
+                .SelectMany(strip => strip.Items.Cast<ToolStripItem>()).First(i => i.Name == name);
+            Assert.True(item.Available && item.Enabled, name + " is not available");
+            item.PerformClick();
+        }
+
+        static IEnumerable<Control> AllControls(Control control)
+        {
+            return new[] { control }.Concat(control.Controls.Cast<Control>().SelectMany(AllControls));
+        }
+
+        /// <summary>Clicks the small button inside a text box (ButtonCustom).</summary>
+        public static void ClickCustom(Control textBox)
+        {
+            textBox.Controls.OfType<Button>().Single().PerformClick();
+        }
+
+        /// <summary>Raises a protected On… event method of a control, as the user's action would.</summary>
+        public static void Raise(Control control, string method, EventArgs e)
+        {
+            MethodInfo info = null;
+            for (Type t = control.GetType(); info == null; t = t.BaseType)
+            {
+                info = t.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null);
+            }
+            info.Invoke(control, new object[] { e });
+        }
+
+        /// <summary>Makes a row of a grid current and clicks it.</summary>
+        public static void ClickRow(DataGridView gv, int row)
+        {
+            int column = gv.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index;
+            gv.CurrentCell = gv.Rows[row].Cells[column];
+            Raise(gv, "OnCellClick", new DataGridViewCellEventArgs(column, row));
+        }
+
+        /// <summary>Index of the first row of a grid's DataTable whose column has that value.</summary>
+        public static int RowOf(DataGridView gv, string column, string value)
+        {
+            for (int i = 0; i < gv.Rows.Count; i++)
+            {
+                if (((System.Data.DataRowView)gv.Rows[i].DataBoundItem)[column].ToString() == value) return i;
+            }
+            throw new InvalidOperationException(value + " is not in the list");
+        }
+
+        /// <summary>Clicks a node of a tree (DevComponents.AdvTree) by its DataKey, with that mouse button.</summary>
+        public static TreeNode ClickNode(Control tree, string dataKey, MouseButtons button)
+        {
+            TreeView inner = tree.Controls.OfType<TreeView>().Single();
+            TreeNode node = TreeNodes(inner.Nodes).Single(n => ((DevComponents.AdvTree.Node)n.Tag).DataKeyString == dataKey);
+            Raise(inner, "OnMouseDown", new MouseEventArgs(button, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0));
+            Raise(inner, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(node, button, 1, node.Bounds.X + 2, node.Bounds.Y + 2));
+            return node;
+        }
+
+        public static IEnumerable<TreeNode> TreeNodes(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(TreeNodes(n.Nodes)));
+        }
+
+        /// <summary>Types a path into an open or save file dialog and confirms it.</summary>
+        public static void ChooseFile(Form dialog, string path)
+        {
+            ComboBox name = AllControls(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("*"));
+            name.Text = path;
+            ((Button)dialog.AcceptButton).PerformClick();
+        }
+
+        /// <summary>Runs the message loop until the condition holds or 20 seconds pass.</summary>
+        public static void WaitFor(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!condition() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.True(condition(), "timed out");
+        }
+
+        /// <summary>The open window of that type.</summary>
+        public static T Open<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().Last();
         }
     }
 }

@@ -192,7 +192,7 @@ namespace Sydanix.Controls
             GVMouseDown();
             if (e.Button == MouseButtons.Right)
             {
-                btnNodePopup.Popup(gv, e.Location);
+                btnNodePopup.AttachAsContextMenu(gv);
             }
         }
 

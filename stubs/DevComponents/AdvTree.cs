@@ -181,7 +181,7 @@ namespace DevComponents.AdvTree
             InnerTree.ImageList.ImageSize = new Size(16, 16);
             InnerTree.DrawMode = TreeViewDrawMode.OwnerDrawText;
             InnerTree.DrawNode += DrawNode;
-            InnerTree.MouseDown += delegate (object sender, MouseEventArgs e) { OnMouseDown(e); };
+            InnerTree.MouseDown += InnerMouseDown;
             InnerTree.NodeMouseClick += InnerNodeMouseClick;
             Controls.Add(InnerTree);
             Controls.Add(header);
@@ -236,10 +236,21 @@ namespace DevComponents.AdvTree
             Node node = (Node)e.Node.Tag;
             InnerTree.SelectedNode = e.Node;
             if (NodeClick != null) NodeClick(this, new TreeNodeMouseEventArgs(node, e.Button));
-            ButtonItem menu = node.ContextMenu as ButtonItem;
+        }
+
+        /// <summary>A right click on a node whose ContextMenu is a ButtonItem gets that item's sub-items as menu.</summary>
+        private void InnerMouseDown(object sender, MouseEventArgs e)
+        {
+            OnMouseDown(e);
+            TreeNode treeNode = InnerTree.GetNodeAt(e.Location);
+            ButtonItem menu = treeNode == null ? null : ((Node)treeNode.Tag).ContextMenu as ButtonItem;
             if (e.Button == MouseButtons.Right && menu != null)
             {
-                menu.Popup(InnerTree, e.Location);
+                menu.AttachAsContextMenu(InnerTree);
+            }
+            else if (e.Button == MouseButtons.Right)
+            {
+                InnerTree.ContextMenuStrip = null;
             }
         }
 

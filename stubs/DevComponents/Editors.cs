@@ -160,7 +160,7 @@ namespace DevComponents.Editors.DateTimeAdv
 
         public override string Text
         {
-            get { return empty ? "" : base.Text; }
+            get { return empty ? "" : base.Value.ToString(Pattern()); }
             set
             {
                 if (string.IsNullOrEmpty(value)) ValueObject = null;

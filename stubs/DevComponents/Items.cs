@@ -49,8 +49,8 @@ namespace DevComponents.DotNetBar
             if (Click != null) Click(this, EventArgs.Empty);
         }
 
-        /// <summary>Shows the sub-items as a popup menu at a point of the control.</summary>
-        public void Popup(Control control, Point location)
+        /// <summary>Makes the visible sub-items, as they are now, the control's context menu.</summary>
+        public void AttachAsContextMenu(Control control)
         {
             ContextMenuStrip menu = new ContextMenuStrip();
             foreach (BaseItem sub in SubItems)
@@ -64,8 +64,8 @@ namespace DevComponents.DotNetBar
                 entry.Click += delegate { item.RaiseClick(); };
                 menu.Items.Add(entry);
             }
-            menu.Closed += delegate { control.BeginInvoke(new MethodInvoker(menu.Dispose)); };
-            menu.Show(control, location);
+            if (control.ContextMenuStrip != null) control.ContextMenuStrip.Dispose();
+            control.ContextMenuStrip = menu;
         }
     }
 
