@@ -39,6 +39,13 @@ namespace EmployeeManage.Tests
             return body + "10X98765432"[sum % 11];
         }
 
+        public static object Scalar(string sql, params object[] values)
+        {
+            var parameters = new MySqlConnector.MySqlParameter[values.Length];
+            for (int i = 0; i < values.Length; i++) parameters[i] = new MySqlConnector.MySqlParameter("@p" + i, values[i]);
+            return DbHelperSQL.GetSingle(sql, parameters);
+        }
+
         public static int Department(string name, int parentId, int delState)
         {
             return Convert.ToInt32(DbHelperSQL.GetSingle("insert into dbo.Employee_Department (ParentID, DepartmentName, DelState) values ("

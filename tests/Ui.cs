@@ -98,7 +98,18 @@ namespace EmployeeManage.Tests
                     continue;
                 }
                 Action<Form> handler = pending.Dequeue();
-                form.BeginInvoke(new MethodInvoker(() => handler(form)));
+                form.BeginInvoke(new MethodInvoker(() =>
+                {
+                    try
+                    {
+                        handler(form);
+                    }
+                    catch (Exception e)
+                    {
+                        unexpected.Add(form.Text + ": " + e);
+                        if (!form.IsDisposed) form.DialogResult = DialogResult.Cancel;
+                    }
+                }));
             }
         }
 
@@ -175,7 +186,9 @@ namespace EmployeeManage.Tests
         /// <summary>Types a path into an open or save file dialog and confirms it.</summary>
         public static void ChooseFile(Form dialog, string path)
         {
-            ComboBox name = AllControls(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("*"));
+            Label label = AllControls(dialog).OfType<Label>().First(l => l.Text == "File name:");
+            ComboBox name = AllControls(dialog).OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox))
+                .OrderBy(c => Math.Abs(c.Top - label.Top)).First();
             name.Text = path;
             ((Button)dialog.AcceptButton).PerformClick();
         }
@@ -190,6 +203,24 @@ namespace EmployeeManage.Tests
                 Thread.Sleep(20);
             }
             Assert.True(condition(), "timed out");
+        }
+
+        /// <summary>Queues picking the employee of that name in the employee picker.</summary>
+        public static void PickEmployee(string name)
+        {
+            Then<SelectForm.SelectEmployeeFrm>(picker =>
+            {
+                Find<TextBox>(picker, "txtEmployeeName").Text = name;
+                DataGridView grid = Find<DataGridView>(picker, "dgvEmployee");
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                Find<Button>(picker, "btnOK").PerformClick();
+            });
+        }
+
+        /// <summary>Queues picking the department with that ID in the department picker.</summary>
+        public static void PickDepartment(int id)
+        {
+            Then<ShowDepartmentFrm>(picker => ClickNode(Find<Control>(picker, "advTree"), id.ToString(), MouseButtons.Left));
         }
 
         /// <summary>The open window of that type.</summary>

@@ -12,7 +12,7 @@ namespace DevComponents.Editors
     public enum eDateTimePickerFormat { Long, Short, Custom }
 
     /// <summary>A number typed as text; empty text is no value.</summary>
-    public abstract class NumericInputBase : TextBox
+    public abstract class NumericInputBase : TextBox, ISupportInitialize
     {
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public Color BorderColorFocused { get; set; }
@@ -38,6 +38,9 @@ namespace DevComponents.Editors
         }
 
         protected abstract string Format(double value);
+
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class IntegerInput : NumericInputBase
