@@ -44,21 +44,23 @@ namespace Sydanix.Printer
         internal PrintDocument CreateDocument(DataGridView dgv, bool isFirst)
         {
             List<DataGridViewColumn> columns = GridColumns.Shown(dgv, isFirst);
-            Font font = dgv.Font;
+            Font font = new Font(TitleFont.FontFamily, 9f);
             int rowIndex = 0;
             PrintDocument document = new PrintDocument();
             document.DocumentName = Title;
             document.BeginPrint += delegate { rowIndex = 0; };
             document.PrintPage += delegate (object sender, PrintPageEventArgs e)
             {
-                Rectangle bounds = e.MarginBounds;
+                // Drawn in points: the margins come in hundredths of an inch.
                 Graphics g = e.Graphics;
+                g.PageUnit = GraphicsUnit.Point;
+                RectangleF bounds = new RectangleF(e.MarginBounds.X * 0.72f, e.MarginBounds.Y * 0.72f, e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
                 float y = bounds.Top;
                 SizeF titleSize = g.MeasureString(Title, TitleFont);
                 g.DrawString(Title, TitleFont, Brushes.Black, bounds.Left + (bounds.Width - titleSize.Width) / 2, y);
                 y += titleSize.Height + 10;
 
-                float lineHeight = font.GetHeight(g) + 6;
+                float lineHeight = g.MeasureString("国", font).Height + 6;
                 float footerHeight = string.IsNullOrEmpty(Footer) ? 0 : lineHeight;
                 int total = 0;
                 foreach (DataGridViewColumn column in columns) total += column.Width;
@@ -90,7 +92,7 @@ namespace Sydanix.Printer
             {
                 RectangleF cell = new RectangleF(x, top, widths[i], height);
                 g.DrawRectangle(Pens.Black, cell.X, cell.Y, cell.Width, cell.Height);
-                g.DrawString(texts[i], font, Brushes.Black, new RectangleF(cell.X + 2, cell.Y + 3, cell.Width - 4, cell.Height - 3));
+                g.DrawString(texts[i], font, Brushes.Black, cell.X + 2, cell.Y + 3);
                 x += widths[i];
             }
         }
