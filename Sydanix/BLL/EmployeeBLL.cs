@@ -106,7 +106,7 @@ namespace Sydanix.BLL
         /// </summary>
         public void Add(EmployeeModel model)
         {
-            DbHelperSQL.ExecuteSql("insert into dbo.Employee (ID, " + Columns + ") values (@ID, @" + Columns.Replace(", ", ", @") + ")", Parameters(model));
+            DbHelperSQL.ExecuteSql(SqlClause.Insert("dbo.Employee", Columns), Parameters(model));
         }
 
         /// <summary>
@@ -114,12 +114,7 @@ namespace Sydanix.BLL
         /// </summary>
         public void Update(EmployeeModel model)
         {
-            string set = "";
-            foreach (string column in Columns.Split(new[] { ", " }, StringSplitOptions.None))
-            {
-                set += (set == "" ? "" : ", ") + column + " = @" + column;
-            }
-            if (DbHelperSQL.ExecuteSql("update dbo.Employee set " + set + " where ID = @ID", Parameters(model)) < 1)
+            if (DbHelperSQL.ExecuteSql(SqlClause.Update("dbo.Employee", Columns), Parameters(model)) < 1)
             {
                 throw new InvalidOperationException("员工不存在：" + model.ID);
             }

@@ -62,7 +62,7 @@ namespace Sydanix.BLL
         /// </summary>
         public void Add(Employee_LeaveDayModel model)
         {
-            DbHelperSQL.ExecuteSql("insert into dbo.Employee_LeaveDay (ID, " + Columns + ") values (@ID, @" + Columns.Replace(", ", ", @") + ")", Parameters(model));
+            DbHelperSQL.ExecuteSql(SqlClause.Insert("dbo.Employee_LeaveDay", Columns), Parameters(model));
         }
 
         /// <summary>
@@ -70,12 +70,7 @@ namespace Sydanix.BLL
         /// </summary>
         public void Update(Employee_LeaveDayModel model)
         {
-            string set = "";
-            foreach (string column in Columns.Split(new[] { ", " }, StringSplitOptions.None))
-            {
-                set += (set == "" ? "" : ", ") + column + " = @" + column;
-            }
-            if (DbHelperSQL.ExecuteSql("update dbo.Employee_LeaveDay set " + set + " where ID = @ID", Parameters(model)) < 1)
+            if (DbHelperSQL.ExecuteSql(SqlClause.Update("dbo.Employee_LeaveDay", Columns), Parameters(model)) < 1)
             {
                 throw new InvalidOperationException("请假记录不存在：" + model.ID);
             }

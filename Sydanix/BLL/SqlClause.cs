@@ -18,6 +18,27 @@ namespace Sydanix.BLL
             return "";
         }
 
+        /// <summary>
+        /// insert into table (ID, columns) values (@ID, @columns)
+        /// </summary>
+        public static string Insert(string table, string columns)
+        {
+            return "insert into " + table + " (ID, " + columns + ") values (@ID, @" + columns.Replace(", ", ", @") + ")";
+        }
+
+        /// <summary>
+        /// update table set column = @column, ... where ID = @ID
+        /// </summary>
+        public static string Update(string table, string columns)
+        {
+            string set = "";
+            foreach (string column in columns.Split(new[] { ", " }, System.StringSplitOptions.None))
+            {
+                set += (set == "" ? "" : ", ") + column + " = @" + column;
+            }
+            return "update " + table + " set " + set + " where ID = @ID";
+        }
+
         public static string OrderAndTop(string order, int top)
         {
             string sql = "";

@@ -18,7 +18,7 @@ namespace Sydanix.Controls
         public string ControlDescription { get; set; } = "";
         public bool IsChoose { get; set; }
 
-        public new bool Validate()
+        public bool Validate()
         {
             if (IsChoose && SelectedIndex <= 0)
             {

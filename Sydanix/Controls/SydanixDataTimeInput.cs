@@ -54,7 +54,7 @@ namespace Sydanix.Controls
             ValueObject = null;
         }
 
-        public new bool Validate()
+        public bool Validate()
         {
             if (IsChoose && ValueObject == null)
             {

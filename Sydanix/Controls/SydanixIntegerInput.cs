@@ -21,7 +21,7 @@ namespace Sydanix.Controls
         public bool TextIsEmpty { get; set; } = true;
         public bool AllowZero { get; set; } = true;
 
-        public new bool Validate()
+        public bool Validate()
         {
             if (!TextIsEmpty && ValueObject == null)
             {

@@ -48,7 +48,7 @@ namespace Sydanix.Controls
         /// <summary>
         /// 校验：不允许为空时不能为空；需要时按输入类型校验格式
         /// </summary>
-        public new bool Validate()
+        public bool Validate()
         {
             if (!IsEmpty && Text.Trim() == "")
             {
