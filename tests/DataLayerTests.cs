@@ -121,6 +121,13 @@ namespace EmployeeManage.Tests
         }
 
         [Fact]
+        public void UpdateOfAMissingRowThrowsSoTheFormsReportFailure()
+        {
+            Assert.Throws<InvalidOperationException>(() => new EmployeeBLL().Update(new Sydanix.Model.EmployeeModel { ID = Guid.NewGuid().ToString() }));
+            Assert.Throws<InvalidOperationException>(() => new Employee_LeaveDayBLL().Update(new Sydanix.Model.Employee_LeaveDayModel { ID = Guid.NewGuid().ToString() }));
+        }
+
+        [Fact]
         public void SumWithASpaceRuns()
         {
             Assert.Equal(3m, Convert.ToDecimal(DbHelperSQL.GetSingle("select sum (x) from (select 1 as x union all select 2) t")));
