@@ -185,23 +185,25 @@ namespace DevComponents.Editors.DateTimeAdv
             base.CustomFormat = empty ? " " : Pattern();
         }
 
-        protected override void OnValueChanged(EventArgs eventargs)
+        /// <summary>A date the user picked fills an empty input.</summary>
+        private void Chosen()
         {
             if (empty)
             {
                 empty = false;
                 ApplyFormat();
             }
+        }
+
+        protected override void OnValueChanged(EventArgs eventargs)
+        {
+            Chosen();
             base.OnValueChanged(eventargs);
         }
 
         protected override void OnCloseUp(EventArgs eventargs)
         {
-            if (empty)
-            {
-                empty = false;
-                ApplyFormat();
-            }
+            Chosen();
             base.OnCloseUp(eventargs);
         }
 
