@@ -28,15 +28,22 @@ namespace EmployeeManage.Tests
 
         /// <summary>
         /// A valid 18-digit number born on birth (yyyyMMdd) with a random sequence; odd sex digit is 男.
+        /// No employee holds it yet, since the rows of earlier runs stay in the database.
         /// </summary>
         public static string IDCard(string birth, bool male)
         {
-            int seq = new Random(Guid.NewGuid().GetHashCode()).Next(0, 50) * 2 + (male ? 1 : 0);
-            string body = "110101" + birth + new Random(Guid.NewGuid().GetHashCode()).Next(0, 10) + seq.ToString("00");
-            int[] weights = { 7, 9, 10, 5, 8, 4, 2, 1, 6, 3, 7, 9, 10, 5, 8, 4, 2 };
-            int sum = 0;
-            for (int i = 0; i < 17; i++) sum += (body[i] - '0') * weights[i];
-            return body + "10X98765432"[sum % 11];
+            string card;
+            do
+            {
+                int seq = new Random(Guid.NewGuid().GetHashCode()).Next(0, 50) * 2 + (male ? 1 : 0);
+                string body = "110101" + birth + new Random(Guid.NewGuid().GetHashCode()).Next(0, 10) + seq.ToString("00");
+                int[] weights = { 7, 9, 10, 5, 8, 4, 2, 1, 6, 3, 7, 9, 10, 5, 8, 4, 2 };
+                int sum = 0;
+                for (int i = 0; i < 17; i++) sum += (body[i] - '0') * weights[i];
+                card = body + "10X98765432"[sum % 11];
+            }
+            while (Convert.ToInt32(Scalar("select count(*) from dbo.Employee where IDCard = @p0", card)) > 0);
+            return card;
         }
 
         public static object Scalar(string sql, params object[] values)

@@ -59,7 +59,23 @@ namespace EmployeeManage.Tests
             pending.Clear();
             unexpected.Clear();
             Messages.Clear();
-            invoker.Invoke(action);
+            IAsyncResult done = invoker.BeginInvoke(action);
+            if (!done.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(60)))
+            {
+                // A window that no handler closed: name it, close the modal ones and fail.
+                string open = (string)invoker.Invoke(new Func<string>(() => string.Join("; ",
+                    Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " '" + f.Text + "' modal=" + f.Modal
+                        + " visible=" + f.Visible + " seen=" + seen.Contains(f)))));
+                while (!done.AsyncWaitHandle.WaitOne(1000))
+                {
+                    invoker.Invoke(new MethodInvoker(() =>
+                    {
+                        foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) form.DialogResult = DialogResult.Cancel;
+                    }));
+                }
+                Assert.True(false, "timed out with open windows: " + open + "; handlers left: " + pending.Count + "; messages: " + string.Join(",", Messages) + "; unexpected: " + string.Join(",", unexpected));
+            }
+            invoker.EndInvoke(done);
             Assert.Empty(unexpected);
             Assert.Empty(pending);
         }
