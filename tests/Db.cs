@@ -42,7 +42,7 @@ namespace EmployeeManage.Tests
                 for (int i = 0; i < 17; i++) sum += (body[i] - '0') * weights[i];
                 card = body + "10X98765432"[sum % 11];
             }
-            while (Convert.ToInt32(Scalar("select count(*) from dbo.Employee where IDCard = @p0", card)) > 0);
+            while (new Sydanix.BLL.EmployeeBLL().ExistsIDCard(card));
             return card;
         }
 
