@@ -34,6 +34,10 @@ namespace EmployeeManage.Tests
                 // The list windows read UserOperateSetting.xml beside the program, here the test host.
                 System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UserOperateSetting.xml"),
                     System.IO.Path.Combine(Application.StartupPath, "UserOperateSetting.xml"), true);
+                // Mono's file dialogs open in the folder they last used; once that folder is gone they
+                // first show a message box of their own. Without this file they open beside the tests.
+                string dialogs = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config");
+                if (System.IO.File.Exists(dialogs)) System.IO.File.Delete(dialogs);
                 // As Program.Main does: the main window is GlobalClass.App.
                 MainFrm main = new MainFrm();
                 Sydanix.CommonLib.GlobalClass.App = main;
