@@ -66,7 +66,9 @@ namespace EmployeeManage
                     cmbEmployeeClass.SelectedValue = model.PreVarchar3;
                 }
                 // A photo that cannot be decoded as an image is shown as blank instead of stopping
-                // the load. The one-byte array Save writes for "no photo" lands here.
+                // the load. The one-byte array Save writes for "no photo" lands here. An empty Tag
+                // keeps the stored photo when saving.
+                picPhoto.Tag = "";
                 if (model.EmployeePhoto != null)
                 {
                     try
@@ -529,8 +531,15 @@ namespace EmployeeManage
                     model.ShoesSize = 0;
                 }
                 model.State = cmbState.SelectedValue.ToString();
-                // Unlike the add path, an empty hire date is not caught here.
-                model.UserWorkDate = dtUserWorkDate.Value;
+                // As in the add path, an empty hire date is saved as the server's current time.
+                try
+                {
+                    model.UserWorkDate = dtUserWorkDate.Value;
+                }
+                catch
+                {
+                    model.UserWorkDate = DataTimeUtil.GetServerTime();
+                }
                 if (cmbUserWorkType.SelectedIndex > 0)
                 {
                     model.UserWorkType = cmbUserWorkType.SelectedValue.ToString();
@@ -558,15 +567,14 @@ namespace EmployeeManage
                 model.UpdateDate = DataTimeUtil.GetServerTime();
                 model.UpdateUser = Sydanix.CommonLib.GlobalClass.EmployyID;
                 model.PreVarchar2 = doubleInputCost.Value.ToString();
-                // In edit mode, a Tag of "0" replaces the stored photo with the one-byte "no
-                // photo" marker. Editing without choosing a new photo therefore clears an existing
-                // one.
+                // In edit mode, a Tag of "0" (清除照片) replaces the stored photo with the one-byte
+                // "no photo" marker, and an empty Tag keeps the stored photo.
                 if (picPhoto.Tag.ToString().Equals("0"))
                 {
                     byte[] photo = new byte[1];
                     model.EmployeePhoto = photo;
                 }
-                else
+                else if (picPhoto.Tag.ToString() != "")
                 {
                     if (System.IO.File.Exists(picPhoto.Tag.ToString()))
                     {
@@ -656,12 +664,6 @@ namespace EmployeeManage
                 // file open while the image is displayed.
                 picPhoto.Tag = open.FileName.ToString();//存图片路径
                 picPhoto.BackgroundImage = System.Drawing.Image.FromFile(open.FileName.ToString());
-            }
-            else
-            {
-                // Cancelling the dialog also sets the Tag to "no photo", even if a photo had been
-                // chosen before.
-                picPhoto.Tag = "0";
             }
         }
 

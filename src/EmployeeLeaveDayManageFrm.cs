@@ -50,8 +50,8 @@ namespace EmployeeManage
             TableName = "dbo.Employee_LeaveDay";
             DelDescribleField = "LeaveStartDate";
             RecyleDescible = "员工请假记录";
-            strWhere = " and     CreateDate  >= '" + DateTime.Now.AddDays(1 - DateTime.Now.Day)
-                + "' and  CreateDate < '" + DateTime.Now.AddDays(1 - DateTime.Now.Day).AddMonths(1) + "'";
+            strWhere = " and     CreateDate  >= '" + DateTime.Today.AddDays(1 - DateTime.Today.Day)
+                + "' and  CreateDate < '" + DateTime.Today.AddDays(1 - DateTime.Today.Day).AddMonths(1) + "'";
             DGVDataBind(strWhere);
             base.FormLoad();
         }
@@ -88,8 +88,8 @@ namespace EmployeeManage
         }
         protected override void RefreshData()
         {
-            strWhere = " and     CreateDate  >= '" + DateTime.Now.AddDays(1 - DateTime.Now.Day)
-              + "' and  CreateDate < '" + DateTime.Now.AddDays(1 - DateTime.Now.Day).AddMonths(1) + "'";
+            strWhere = " and     CreateDate  >= '" + DateTime.Today.AddDays(1 - DateTime.Today.Day)
+              + "' and  CreateDate < '" + DateTime.Today.AddDays(1 - DateTime.Today.Day).AddMonths(1) + "'";
             DGVDataBind(strWhere);
         }
 
@@ -137,13 +137,13 @@ namespace EmployeeManage
                 f.ShowDialog();
                 if (f.DialogResult == DialogResult.OK)
                 {
-                    strWhere = " and     CreateDate  >= '" + DateTime.Now.AddDays(1 - DateTime.Now.Day)
-                      + "' and  CreateDate <= '" + DateTime.Now + "'";
+                    strWhere = " and     CreateDate  >= '" + DateTime.Today.AddDays(1 - DateTime.Today.Day)
+                      + "' and  CreateDate < '" + DateTime.Today.AddDays(1 - DateTime.Today.Day).AddMonths(1) + "'";
                     DGVDataBind(strWhere);
                     dataBind();
                     if (rowIndex < gv.Rows.Count)
                     {
-                        gv.Rows[rowIndex].Cells[3].Selected = true;
+                        gv.CurrentCell = gv.Rows[rowIndex].Cells[3];
                     }
                 }
             }

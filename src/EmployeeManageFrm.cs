@@ -636,7 +636,8 @@ namespace EmployeeManage
                 {
                     DGVDataBind(strWhere);
                     this.dataBind();
-                    gv.Rows[i].Cells[2].Selected = true;
+                    gv.CurrentCell = gv.Rows[i].Cells[2];
+                Gv_CellClick();
                 }
             }
         }
@@ -721,7 +722,8 @@ namespace EmployeeManage
                 frm.ShowDialog();
                 DGVDataBind(strWhere);
                 this.dataBind();
-                gv.Rows[i].Cells[2].Selected = true;
+                gv.CurrentCell = gv.Rows[i].Cells[2];
+                Gv_CellClick();
 
             }
         }
@@ -734,7 +736,8 @@ namespace EmployeeManage
                 frm.ShowDialog();
                 DGVDataBind(strWhere);
                 this.dataBind();
-                gv.Rows[i].Cells[2].Selected = true;
+                gv.CurrentCell = gv.Rows[i].Cells[2];
+                Gv_CellClick();
 
             }
         }

@@ -109,6 +109,8 @@ namespace EmployeeManage.Tests
 
                     Ui.Then(dialog => Ui.ChooseFile(dialog, photo));
                     Ui.Find<Button>(edit, "btnChoose").PerformClick();
+                    Ui.Answer(DialogResult.Cancel);
+                    Ui.Find<Button>(edit, "btnChoose").PerformClick();
                     Ui.Answer(DialogResult.OK);
                     save.PerformClick();
                 });
@@ -147,6 +149,8 @@ namespace EmployeeManage.Tests
             string dept = Db.Unique("部门"), name = Db.Unique("改");
             int unit = Db.Department(dept, 1, 0);
             string id = Db.Employee(name, unit.ToString(), Db.IDCard("19700101", true));
+            Db.Employee("0" + name, unit.ToString(), "");
+            Db.Scalar("update dbo.Employee set EmployeePhoto = @p0 where ID = @p1", Png(), id);
 
             Ui.Run(() =>
             {
@@ -159,11 +163,14 @@ namespace EmployeeManage.Tests
                     Assert.Equal(dept, Ui.Find<TextBox>(edit, "cmbEmployeeUnit").Text);
                     Ui.Find<TextBox>(edit, "txtEmployeeName").Text = name + "新";
                     Ui.Find<TextBox>(edit, "txtAddress").Text = "上海路1号";
+                    Ui.Raise(Ui.Find<DateTimePicker>(edit, "dtUserWorkDate"), "OnKeyDown", new KeyEventArgs(Keys.Delete));
                     Ui.Answer(DialogResult.OK);
                     Ui.Find<Button>(edit, "btnSave").PerformClick();
                 });
                 Ui.Click(list, "BtnUpdate");
                 Assert.Equal(new[] { "修改成功。" }, Ui.Messages);
+                Assert.Equal(name + "新", Ui.Find<TextBox>(list, "txtEmployeeName").Text);
+                Assert.Equal(id, ((System.Data.DataRowView)gv.CurrentRow.DataBoundItem)["ID"]);
                 list.Close();
             });
 
@@ -171,18 +178,20 @@ namespace EmployeeManage.Tests
             Assert.Equal(name + "新", model.EmployeeName);
             Assert.Equal("上海路1号", model.Address);
             Assert.Equal(unit.ToString(), model.Employeeunitcode);
+            Assert.Equal(Png(), model.EmployeePhoto);
         }
 
         [Fact]
         public void DeleteMovesToTheRecycleBinAndRestoreBringsBack()
         {
             string name = Db.Unique("删");
-            string id = Db.Employee(name, "1", "");
+            string id = Db.Employee(name, "1", Db.IDCard("19010101", true));
 
             Ui.Run(() =>
             {
                 var list = OpenList();
                 var gv = Ui.Find<DataGridView>(list, "gv");
+                Ui.Raise(gv, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(gv.Columns["EmployeeAge"].Index, -1, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));
                 Ui.ClickRow(gv, Ui.RowOf(gv, "ID", id));
                 Ui.Answer(DialogResult.Yes);
                 Ui.Click(list, "BtnDel");

@@ -34,7 +34,7 @@ namespace EmployeeManage.Tests
             string manName = Db.Unique("请"), approverName = Db.Unique("批"), reason = Db.Unique("事假");
             string man = Db.Employee(manName, "1", ""), approver = Db.Employee(approverName, "1", "");
             string reasonId = Db.Const("2员工管理--请假原因", reason);
-            string earlier = Leave(man, DateTime.Now, 1, 2, 30m);
+            string earlier = Leave(man, DateTime.Today.AddDays(1 - DateTime.Today.Day), 1, 2, 30m);
 
             Ui.Run(() =>
             {
@@ -50,6 +50,10 @@ namespace EmployeeManage.Tests
                 DateTime start = DateTime.Today.AddHours(9);
                 Ui.Then<EmployeeLeaveDayEditFrm>(edit =>
                 {
+                    var save = Ui.Find<Button>(edit, "btnSave");
+                    // 保存 lies inside the window, at the size that a window manager holds it to
+                    Assert.True(edit.ClientRectangle.Contains(edit.RectangleToClient(save.RectangleToScreen(save.ClientRectangle))));
+                    Assert.Equal(edit.MaximumSize, edit.Size);
                     Ui.PickEmployee(manName);
                     Ui.ClickCustom(Ui.Find<TextBox>(edit, "txtLeaveMan"));
                     Ui.PickEmployee(approverName);
@@ -63,7 +67,7 @@ namespace EmployeeManage.Tests
                     Ui.Find<TextBox>(edit, "integerInputHours").Text = "0";
                     Ui.Find<TextBox>(edit, "wagesmoney").Text = "100";
                     Ui.Answer(DialogResult.OK);
-                    Ui.Find<Button>(edit, "btnSave").PerformClick();
+                    save.PerformClick();
                 });
                 Ui.Click(list, "BtnAdd");
                 string added = Db.Scalar("select ID from dbo.Employee_LeaveDay where LeaveMan = @p0 and Days = 2", man).ToString();
@@ -81,11 +85,14 @@ namespace EmployeeManage.Tests
                 });
                 Ui.Click(list, "BtnUpdate");
                 Assert.Equal("已批准", new Employee_LeaveDayBLL().GetModel(added).Remark);
+                Assert.Equal(added, ((DataRowView)gv.CurrentRow.DataBoundItem)["ID"]);
+                string later = Leave(approver, DateTime.Now.AddSeconds(1), 1, 0, 0m);
 
                 Ui.ClickRow(gv, Ui.RowOf(gv, "ID", added));
                 Ui.Answer(DialogResult.Yes);
                 Ui.Click(list, "BtnDel");
                 Assert.Equal("1", new Employee_LeaveDayBLL().GetModel(added).DelState);
+                Ui.RowOf(gv, "ID", later);
                 Ui.Click(list, "BtnRecyle");
                 Ui.ClickRow(gv, Ui.RowOf(gv, "ID", added));
                 Ui.Answer(DialogResult.Yes);
@@ -119,8 +126,8 @@ namespace EmployeeManage.Tests
                 var form = new EmployeeFeeDayFrm();
                 form.Show();
                 var grid = Ui.Find<DataGridView>(form, "dgv412");
-                Ui.Find<DevComponents.Editors.DateTimeAdv.DateTimeInput>(form, "dtStartDate4").Value = day.Date;
-                Ui.Find<DevComponents.Editors.DateTimeAdv.DateTimeInput>(form, "dtEndDate4").Value = day.Date;
+                ((DateTimePicker)Ui.Find<DevComponents.Editors.DateTimeAdv.DateTimeInput>(form, "dtStartDate4")).Value = day.AddHours(2);
+                ((DateTimePicker)Ui.Find<DevComponents.Editors.DateTimeAdv.DateTimeInput>(form, "dtEndDate4")).Value = day.AddHours(2);
                 Ui.Find<Button>(form, "btnQuery4").PerformClick();
                 Ui.WaitFor(() => Ui.Find<Label>(form, "labelStat").Text.StartsWith("查询完毕"));
 

@@ -96,7 +96,7 @@ namespace Sydanix.Controls
         }
 
         /// <summary>
-        /// 按 XML 配置生成表格列
+        /// 按 XML 配置生成表格列（不可排序）
         /// </summary>
         private void BuildColumns()
         {
@@ -113,6 +113,8 @@ namespace Sydanix.Controls
                 col.HeaderText = column.GetAttribute("HeaderText");
                 if (column.HasAttribute("Width")) col.Width = int.Parse(column.GetAttribute("Width"));
                 col.Visible = column.GetAttribute("Visible") != "false";
+                // 子窗体按 Table.Rows[gv.CurrentRow.Index] 取行，表格须保持数据表的顺序
+                col.SortMode = DataGridViewColumnSortMode.NotSortable;
                 gv.Columns.Add(col);
             }
         }

@@ -133,9 +133,22 @@ namespace DevComponents.DotNetBar.Controls
         public event EventHandler ButtonCustomClick;
     }
 
+    /// <summary>A combo box that draws its own items when DrawMode is owner-drawn.</summary>
     public class ComboBoxEx : ComboBox
     {
         public Color BorderColorFocused { get; set; }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0 && e.Index < Items.Count)
+            {
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor,
+                    TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
+            }
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
+        }
     }
 
     public class GroupPanel : GroupBox

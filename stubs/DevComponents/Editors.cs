@@ -107,6 +107,8 @@ namespace DevComponents.Editors.DateTimeAdv
         public DateTimeInput()
         {
             empty = true;
+            // Mono's calendar draws no days in the DejaVu fonts it falls back to; Droid Sans Fallback draws them, with the Chinese day names.
+            CalendarFont = new Font("Droid Sans Fallback", 9f);
             base.Format = DateTimePickerFormat.Custom;
             ApplyFormat();
         }
@@ -185,12 +187,13 @@ namespace DevComponents.Editors.DateTimeAdv
             base.CustomFormat = empty ? " " : Pattern();
         }
 
-        /// <summary>A date the user picked fills an empty input.</summary>
+        /// <summary>A day the user picked fills an empty input at 0:00.</summary>
         private void Chosen()
         {
             if (empty)
             {
                 empty = false;
+                base.Value = base.Value.Date;
                 ApplyFormat();
             }
         }
