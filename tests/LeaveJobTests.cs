@@ -35,6 +35,8 @@ namespace EmployeeManage.Tests
             string man = Db.Employee(manName, "1", ""), approver = Db.Employee(approverName, "1", "");
             string reasonId = Db.Const("2员工管理--请假原因", reason);
             string earlier = Leave(man, DateTime.Today.AddDays(1 - DateTime.Today.Day), 1, 2, 30m);
+            // registered later this month than the edit below, so above the edited row
+            string later = Leave(approver, DateTime.Today.AddDays(1 - DateTime.Today.Day).AddMonths(1).AddSeconds(-1), 1, 0, 0m);
 
             Ui.Run(() =>
             {
@@ -86,7 +88,6 @@ namespace EmployeeManage.Tests
                 Ui.Click(list, "BtnUpdate");
                 Assert.Equal("已批准", new Employee_LeaveDayBLL().GetModel(added).Remark);
                 Assert.Equal(added, ((DataRowView)gv.CurrentRow.DataBoundItem)["ID"]);
-                string later = Leave(approver, DateTime.Now.AddSeconds(1), 1, 0, 0m);
 
                 Ui.ClickRow(gv, Ui.RowOf(gv, "ID", added));
                 Ui.Answer(DialogResult.Yes);
