@@ -137,9 +137,7 @@ namespace EmployeeManage
                 f.ShowDialog();
                 if (f.DialogResult == DialogResult.OK)
                 {
-                    strWhere = " and     CreateDate  >= '" + DateTime.Today.AddDays(1 - DateTime.Today.Day)
-                      + "' and  CreateDate < '" + DateTime.Today.AddDays(1 - DateTime.Today.Day).AddMonths(1) + "'";
-                    DGVDataBind(strWhere);
+                    RefreshData();
                     dataBind();
                     if (rowIndex < gv.Rows.Count)
                     {

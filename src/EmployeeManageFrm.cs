@@ -637,7 +637,7 @@ namespace EmployeeManage
                     DGVDataBind(strWhere);
                     this.dataBind();
                     gv.CurrentCell = gv.Rows[i].Cells[2];
-                Gv_CellClick();
+                    Gv_CellClick();
                 }
             }
         }

@@ -107,7 +107,7 @@ namespace DevComponents.Editors.DateTimeAdv
         public DateTimeInput()
         {
             empty = true;
-            // Mono's calendar draws no days in the DejaVu fonts it falls back to; Droid Sans Fallback draws them, with the Chinese day names.
+            // Mono's calendar draws no days in the DejaVu fonts it falls back to; Droid Sans Fallback draws them.
             CalendarFont = new Font("Droid Sans Fallback", 9f);
             base.Format = DateTimePickerFormat.Custom;
             ApplyFormat();
