@@ -636,8 +636,11 @@ namespace EmployeeManage
                 {
                     DGVDataBind(strWhere);
                     this.dataBind();
-                    gv.CurrentCell = gv.Rows[i].Cells[2];
-                    Gv_CellClick();
+                    if (i < gv.Rows.Count)
+                    {
+                        gv.CurrentCell = gv.Rows[i].Cells[2];
+                        Gv_CellClick();
+                    }
                 }
             }
         }
@@ -722,8 +725,11 @@ namespace EmployeeManage
                 frm.ShowDialog();
                 DGVDataBind(strWhere);
                 this.dataBind();
-                gv.CurrentCell = gv.Rows[i].Cells[2];
-                Gv_CellClick();
+                if (i < gv.Rows.Count)
+                {
+                    gv.CurrentCell = gv.Rows[i].Cells[2];
+                    Gv_CellClick();
+                }
 
             }
         }
@@ -736,8 +742,11 @@ namespace EmployeeManage
                 frm.ShowDialog();
                 DGVDataBind(strWhere);
                 this.dataBind();
-                gv.CurrentCell = gv.Rows[i].Cells[2];
-                Gv_CellClick();
+                if (i < gv.Rows.Count)
+                {
+                    gv.CurrentCell = gv.Rows[i].Cells[2];
+                    Gv_CellClick();
+                }
 
             }
         }

@@ -217,13 +217,20 @@ namespace EmployeeManage.Tests
             string from = Db.Unique("原部门"), to = Db.Unique("新部门"), state = Db.Unique("离职");
             int fromUnit = Db.Department(from, 1, 0), toUnit = Db.Department(to, 1, 0);
             string stateId = Db.Const("2员工管理--工作状态", state);
-            string id = Db.Employee(Db.Unique("调"), fromUnit.ToString(), "");
+            string stays = Db.Employee(Db.Unique("调0"), fromUnit.ToString(), "");
+            string id = Db.Employee(Db.Unique("调1"), fromUnit.ToString(), "");
 
             Ui.Run(() =>
             {
                 var list = OpenList();
                 var gv = Ui.Find<DataGridView>(list, "gv");
-                Ui.ClickRow(gv, Ui.RowOf(gv, "ID", id));
+                Ui.Click(list, "BtnSearch");
+                var search = Ui.Open<EmployeeSearchFrm>();
+                Ui.PickDepartment(fromUnit);
+                Ui.ClickCustom(Ui.Find<TextBox>(search, "txtEmployeeUnit"));
+                Ui.Find<Button>(search, "btnSearch").PerformClick();
+                Assert.Equal(1, Ui.RowOf(gv, "ID", id));
+                Ui.ClickRow(gv, 1);
                 Ui.Then<ChangeEmployeeUnitFrm>(change =>
                 {
                     Assert.Equal(from, Ui.Find<TextBox>(change, "txtEmployeeUnit").Text);
@@ -232,8 +239,9 @@ namespace EmployeeManage.Tests
                     Ui.Find<Button>(change, "btnSave").PerformClick();
                 });
                 Ui.Click(list, "btnMoveUnit");
-                Assert.Equal(to, ((System.Data.DataRowView)gv.Rows[Ui.RowOf(gv, "ID", id)].DataBoundItem)["EmployeeUnit"]);
+                Assert.Equal(stays, ((System.Data.DataRowView)gv.Rows.Cast<DataGridViewRow>().Single().DataBoundItem)["ID"]);
 
+                Ui.Click(list, "BtnRefresh");
                 Ui.ClickRow(gv, Ui.RowOf(gv, "ID", id));
                 Ui.Then<ChangeEmployeeStateFrm>(change =>
                 {
