@@ -80,6 +80,19 @@ namespace DevComponents.DotNetBar
             ((Form)sender).Activated -= OwnerActivated;
             Close();
         }
+
+        /// <summary>As on Windows, the owner is active again once its balloon has closed.</summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            Form owner = Owner;
+            if (owner != null)
+            {
+                owner.Activated -= OwnerActivated;
+                // Once the balloon's window is gone; before that, the window manager activates another window.
+                owner.BeginInvoke((MethodInvoker)owner.Activate);
+            }
+        }
     }
 
     public static class MessageBoxEx

@@ -111,6 +111,8 @@ namespace DevComponents.Editors.DateTimeAdv
             CalendarFont = new Font("Droid Sans Fallback", 9f);
             base.Format = DateTimePickerFormat.Custom;
             ApplyFormat();
+            // Mono raises DropDown without calling OnDropDown, and a click on the day the calendar opens on changes no value.
+            DropDown += delegate { Chosen(); };
         }
 
         public bool AutoSelectDate { get; set; }
@@ -185,9 +187,11 @@ namespace DevComponents.Editors.DateTimeAdv
         protected void ApplyFormat()
         {
             base.CustomFormat = empty ? " " : Pattern();
+            // Mono does not repaint when CustomFormat changes.
+            Invalidate();
         }
 
-        /// <summary>A day the user picked fills an empty input at 0:00.</summary>
+        /// <summary>A day the user picks, or the day that the calendar opens on, fills an empty input at 0:00.</summary>
         private void Chosen()
         {
             if (empty)
@@ -202,12 +206,6 @@ namespace DevComponents.Editors.DateTimeAdv
         {
             Chosen();
             base.OnValueChanged(eventargs);
-        }
-
-        protected override void OnCloseUp(EventArgs eventargs)
-        {
-            Chosen();
-            base.OnCloseUp(eventargs);
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
