@@ -50,9 +50,7 @@ namespace EmployeeManage
             TableName = "dbo.Employee_LeaveDay";
             DelDescribleField = "LeaveStartDate";
             RecyleDescible = "员工请假记录";
-            strWhere = " and     CreateDate  >= '" + DateTime.Today.AddDays(1 - DateTime.Today.Day)
-                + "' and  CreateDate < '" + DateTime.Today.AddDays(1 - DateTime.Today.Day).AddMonths(1) + "'";
-            DGVDataBind(strWhere);
+            RefreshData();
             base.FormLoad();
         }
 

@@ -77,7 +77,6 @@ namespace DevComponents.DotNetBar
 
         private void OwnerActivated(object sender, EventArgs e)
         {
-            ((Form)sender).Activated -= OwnerActivated;
             Close();
         }
 
