@@ -233,15 +233,14 @@ namespace EmployeeManage
         /// </summary>
         private void btnDel_Click(object sender, EventArgs e)
         {
-            // Disabling is allowed only on an enabled department, i.e. one whose Name holds
-            // "False". The answer is compared with 6, the numeric value of DialogResult.Yes, so
-            // any other button leaves the data untouched.
-            if (advTree.SelectedNode != null && advTree.SelectedNode.Name.ToString().Equals("False"))
+            // Disabling is allowed only on an enabled department below the top level, i.e. one
+            // whose Name holds "False" and whose Tag is not "root". The answer is compared with 6,
+            // the numeric value of DialogResult.Yes, so any other button leaves the data untouched.
+            if (advTree.SelectedNode != null && advTree.SelectedNode.Name.ToString().Equals("False") && !"root".Equals(advTree.SelectedNode.Tag))
             {
                 if ((int)AppMessage.Show(this, "Q9000", "确认是否停用部门") == 6)
                 {
                     // The value 1 is written to DelState for the node and every loaded descendant.
-                    // Root nodes are skipped inside ContextMenuDelete.
                     ContextMenuDelete(advTree.SelectedNode, 1);
                     // Every state change rebinds through AdvTreeBind, so the form always returns
                     // to the full view afterwards, even if the enabled-only view was showing.

@@ -122,10 +122,9 @@ namespace EmployeeManage
                                                                     int.Parse(txtIDCard.Text.Substring(6, 4))).ToString();
                 }
 
-                // A stored hire date whose text equals this value is treated as "no date" and
-                // shown empty rather than as a real date. The comparison is on the formatted
-                // string, so it depends on how DateTime.ToString renders it.
-                if(model.UserWorkDate.ToString().Equals("1901-1-1 0:00:00"))
+                // A stored hire date of 1901-1-1 0:00:00 is treated as "no date" and shown empty
+                // rather than as a real date.
+                if(model.UserWorkDate == new DateTime(1901, 1, 1))
                 {
                     dtUserWorkDate.ValueObject = null;
                 }
@@ -659,11 +658,24 @@ namespace EmployeeManage
             open.Multiselect = false;
             if (open.ShowDialog() == DialogResult.OK)
             {
+                // A file that is not an image is refused with a message, and the photo and Tag
+                // shown before stay as they were.
+                Image img;
+                try
+                {
+                    img = System.Drawing.Image.FromFile(open.FileName.ToString());
+                }
+                catch
+                {
+                    DevComponents.DotNetBar.MessageBoxEx.UseSystemLocalizedString = true;
+                    DevComponents.DotNetBar.MessageBoxEx.Show("所选文件不是图片!");
+                    return;
+                }
                 picPhoto.BackgroundImage = null;
                 // The path is kept in Tag so Save can read the file's bytes. FromFile holds the
                 // file open while the image is displayed.
                 picPhoto.Tag = open.FileName.ToString();//存图片路径
-                picPhoto.BackgroundImage = System.Drawing.Image.FromFile(open.FileName.ToString());
+                picPhoto.BackgroundImage = img;
             }
         }
 

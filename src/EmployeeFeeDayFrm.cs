@@ -115,7 +115,7 @@ namespace EmployeeManage
             }
             catch
             {
-
+                Sydanix.CommonLib.AppMessage.Show(this, "Iutil", "导出失败");
             }
         }
 

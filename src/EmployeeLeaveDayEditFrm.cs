@@ -269,6 +269,7 @@ namespace EmployeeManage
             SelectForm.SelectEmployeeFrm frm_id = new SelectForm.SelectEmployeeFrm();
             frm_id.MyEvent += new SelectEmployeeFrm.MyDelegate(frm_MyEvent);
             frm_id.ShowDialog();
+            frm_id.Dispose();
         }
 
         /// <summary>
@@ -290,6 +291,7 @@ namespace EmployeeManage
             SelectForm.SelectEmployeeFrm frm_id = new SelectForm.SelectEmployeeFrm();
             frm_id.MyEvent += new SelectEmployeeFrm.MyDelegate(fm_MyEvent1);
             frm_id.ShowDialog();
+            frm_id.Dispose();
 
         }
 
@@ -321,6 +323,7 @@ namespace EmployeeManage
             {
                 SystemConstAddFrm frm_ma = new SystemConstAddFrm("2员工管理--请假原因");
                 frm_ma.ShowDialog();
+                frm_ma.Dispose();
                 // Clear the binding before reloading so the list shows the reasons as they are
                 // after the dialog.
                 cmbLeaveReason.DataSource = null;
@@ -332,6 +335,7 @@ namespace EmployeeManage
                 {
                     SystemConstAddFrm frm_ma = new SystemConstAddFrm(cmbLeaveReason.SelectedValue.ToString(), cmbLeaveReason.Text);
                     frm_ma.ShowDialog();
+                    frm_ma.Dispose();
                     cmbLeaveReason.DataSource = null;
                     ConstBind.SetComboxByConstType(ref cmbLeaveReason, "2员工管理--请假原因");
                 }

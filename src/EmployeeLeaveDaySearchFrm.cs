@@ -101,6 +101,7 @@ namespace EmployeeManage
             SelectEmployeeFrm frm = new SelectEmployeeFrm();
             frm.MyEvent += new SelectEmployeeFrm.MyDelegate(this.frm_MyEvent);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void frm_MyEvent(string ID, string Name)
@@ -116,6 +117,7 @@ namespace EmployeeManage
             SelectEmployeeFrm frm1 = new SelectEmployeeFrm();
             frm1.MyEvent += new SelectEmployeeFrm.MyDelegate(this.frm1_MyEvent);
             frm1.ShowDialog();
+            frm1.Dispose();
         }
 
         private void frm1_MyEvent(string ID, string Name)

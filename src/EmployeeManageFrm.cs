@@ -694,6 +694,11 @@ namespace EmployeeManage
                     txtWorkType.Text = Table.Rows[gv.CurrentRow.Index]["WorkType"].ToString();
                     txtRemark.Text = Table.Rows[gv.CurrentRow.Index]["Remark"].ToString();
                     txtEmployeeThing.Text = Table.Rows[gv.CurrentRow.Index]["EmployeeThing"].ToString();
+                    // The previous row's photo is released before it is replaced below.
+                    if (picPhoto.BackgroundImage != null)
+                    {
+                        picPhoto.BackgroundImage.Dispose();
+                    }
                     if (Table.Rows[gv.CurrentRow.Index]["EmployeePhoto"].ToString() != "")
                         {
                             try

@@ -72,6 +72,8 @@ namespace EmployeeManage.Tests
             string card = Db.IDCard("19850615", false);
             string photo = Path.Combine(Path.GetTempPath(), Db.Unique("照片") + ".png");
             File.WriteAllBytes(photo, Png());
+            string notImage = Path.ChangeExtension(photo, ".txt");
+            File.WriteAllText(notImage, name);
 
             Ui.Run(() =>
             {
@@ -109,13 +111,16 @@ namespace EmployeeManage.Tests
 
                     Ui.Then(dialog => Ui.ChooseFile(dialog, photo));
                     Ui.Find<Button>(edit, "btnChoose").PerformClick();
+                    Ui.Then(dialog => Ui.ChooseFile(dialog, notImage));
+                    Ui.Answer(DialogResult.OK);
+                    Ui.Find<Button>(edit, "btnChoose").PerformClick();
                     Ui.Answer(DialogResult.Cancel);
                     Ui.Find<Button>(edit, "btnChoose").PerformClick();
                     Ui.Answer(DialogResult.OK);
                     save.PerformClick();
                 });
                 Ui.Click(list, "BtnAdd");
-                Assert.Equal(new[] { "身份证号不能为空", "身份证号码不正确。", "添加成功。" }, Ui.Messages);
+                Assert.Equal(new[] { "身份证号不能为空", "身份证号码不正确。", "所选文件不是图片!", "添加成功。" }, Ui.Messages);
                 Ui.RowOf(Ui.Find<DataGridView>(list, "gv"), "EmployeeName", name);
 
                 Ui.Then<EmployeeEditFrm>(edit =>
