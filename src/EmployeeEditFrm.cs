@@ -671,7 +671,6 @@ namespace EmployeeManage
                     DevComponents.DotNetBar.MessageBoxEx.Show("所选文件不是图片!");
                     return;
                 }
-                picPhoto.BackgroundImage = null;
                 // The path is kept in Tag so Save can read the file's bytes. FromFile holds the
                 // file open while the image is displayed.
                 picPhoto.Tag = open.FileName.ToString();//存图片路径
