@@ -21,22 +21,11 @@ namespace EmployeeManage
         private SydanixDataTimeInput dtStartDate;
         private SydanixDataTimeInput dtEndDate;
         private SydanixBaseButton btnSearch;
-        private QueryDelegate queryHandler;
         private IContainer components = null;
 
         public delegate void QueryDelegate(string strWhere);
 
-        public event QueryDelegate queryDelegate
-        {
-            add
-            {
-                this.queryHandler += value;
-            }
-            remove
-            {
-                this.queryHandler -= value;
-            }
-        }
+        public event QueryDelegate queryDelegate;
 
         public EmployeeFeeSearchFrm()
         {
@@ -70,7 +59,7 @@ namespace EmployeeManage
             }
             if (str != string.Empty)
             {
-                this.queryHandler(str);
+                this.queryDelegate(str);
             }
             base.Close();
             GlobalClass.App.Activate();
@@ -112,7 +101,7 @@ namespace EmployeeManage
             this.txtEmployee.Border.Class = "TextBoxBorder";
             this.txtEmployee.ButtonCustom.Visible = true;
             this.txtEmployee.ControlDescription = "员工";
-            this.txtEmployee.FocusColor = Color.FromArgb(0xff, 190, 99);
+            this.txtEmployee.FocusColor = Color.FromArgb(255, 190, 99);
             this.txtEmployee.InputType = inputType.AllString;
             this.txtEmployee.Location = new Point(109, 38);
             this.txtEmployee.Name = "txtEmployee";
@@ -160,7 +149,7 @@ namespace EmployeeManage
             base.AcceptButton = this.btnSearch;
             base.AutoScaleDimensions = new SizeF(6f, 12f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            this.BackColor2 = Color.FromArgb(0xaf, 210, 0xff);
+            this.BackColor2 = Color.FromArgb(175, 210, 255);
             base.ClientSize = new Size(580, 130);
             base.Controls.Add(this.btnSearch);
             base.Controls.Add(this.dtEndDate);
@@ -169,7 +158,7 @@ namespace EmployeeManage
             base.Controls.Add(this.labelX2);
             base.Controls.Add(this.txtEmployee);
             base.Controls.Add(this.labelX1);
-            this.ForeColor = Color.FromArgb(8, 0x37, 0x72);
+            this.ForeColor = Color.FromArgb(8, 55, 114);
             base.Location = new Point(0, 0);
             base.Name = "EmployeeFeeSearchFrm";
             this.dtStartDate.EndInit();

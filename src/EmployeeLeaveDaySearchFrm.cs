@@ -21,22 +21,11 @@ namespace EmployeeManage
         private LabelX labelX3;
         private SydanixDataTimeInput dtEndDate;
         private SydanixBaseButton btnSearch;
-        private QueryDelegate queryHandler;
         private IContainer components = null;
 
         public delegate void QueryDelegate(string strWhere);
 
-        public event QueryDelegate queryDelegate
-        {
-            add
-            {
-                this.queryHandler += value;
-            }
-            remove
-            {
-                this.queryHandler -= value;
-            }
-        }
+        public event QueryDelegate queryDelegate;
 
         public EmployeeLeaveDaySearchFrm()
         {
@@ -55,8 +44,8 @@ namespace EmployeeManage
         private void btnSearch_Click(object sender, EventArgs e)
         {
             // Every filter below starts with "and", and this seed does too, so the caller must
-            // append the result to an existing WHERE clause. Line 82 compares against this exact
-            // text, so change both together.
+            // append the result to an existing WHERE clause. The check before queryDelegate
+            // compares against this exact text, so change both together.
             string str = "      and 1 = 1 ";
             if ((this.txtLeaveMan.Tag != null) && ("" != this.txtLeaveMan.Tag.ToString()))
             {
@@ -85,7 +74,7 @@ namespace EmployeeManage
             // With no picker or date set, the dialog closes without calling the list.
             if (str != "      and 1 = 1 ")
             {
-                this.queryHandler(str);
+                this.queryDelegate(str);
             }
             // The dialog closes first, then the main window is brought forward.
             base.Close();
@@ -144,44 +133,44 @@ namespace EmployeeManage
             this.txtApproveMan.Border.Class = "TextBoxBorder";
             this.txtApproveMan.ButtonCustom.Visible = true;
             this.txtApproveMan.ControlDescription = "批准人";
-            this.txtApproveMan.FocusColor = Color.FromArgb(0xff, 190, 99);
+            this.txtApproveMan.FocusColor = Color.FromArgb(255, 190, 99);
             this.txtApproveMan.InputType = inputType.AllString;
             this.txtApproveMan.IsEmpty = false;
             this.txtApproveMan.IsRegexvalidation = false;
-            this.txtApproveMan.Location = new Point(0x15b, 0x26);
+            this.txtApproveMan.Location = new Point(347, 38);
             this.txtApproveMan.Name = "txtApproveMan";
             this.txtApproveMan.ReadOnly = true;
-            this.txtApproveMan.Size = new Size(0xa2, 0x15);
-            this.txtApproveMan.TabIndex = 0x20;
+            this.txtApproveMan.Size = new Size(162, 21);
+            this.txtApproveMan.TabIndex = 32;
             this.txtApproveMan.ButtonCustomClick += new EventHandler(this.txtApproveMan_ButtonCustomClick);
             this.labelX6.BackColor = Color.Transparent;
-            this.labelX6.Location = new Point(0x11b, 0x29);
+            this.labelX6.Location = new Point(283, 41);
             this.labelX6.Name = "labelX6";
-            this.labelX6.Size = new Size(0x45, 15);
-            this.labelX6.TabIndex = 0x1f;
+            this.labelX6.Size = new Size(69, 15);
+            this.labelX6.TabIndex = 31;
             this.labelX6.Text = "批 准 人：";
             this.labelX1.BackColor = Color.Transparent;
-            this.labelX1.Location = new Point(0x22, 0x29);
+            this.labelX1.Location = new Point(34, 41);
             this.labelX1.Name = "labelX1";
-            this.labelX1.Size = new Size(0x45, 15);
+            this.labelX1.Size = new Size(69, 15);
             this.labelX1.TabIndex = 30;
             this.labelX1.Text = "请 假 人：";
             this.txtLeaveMan.Border.Class = "TextBoxBorder";
             this.txtLeaveMan.ButtonCustom.Visible = true;
             this.txtLeaveMan.ControlDescription = "请假人";
-            this.txtLeaveMan.FocusColor = Color.FromArgb(0xff, 190, 99);
+            this.txtLeaveMan.FocusColor = Color.FromArgb(255, 190, 99);
             this.txtLeaveMan.InputType = inputType.AllString;
             this.txtLeaveMan.IsEmpty = false;
             this.txtLeaveMan.IsRegexvalidation = false;
-            this.txtLeaveMan.Location = new Point(0x6d, 0x26);
+            this.txtLeaveMan.Location = new Point(109, 38);
             this.txtLeaveMan.Name = "txtLeaveMan";
             this.txtLeaveMan.ReadOnly = true;
-            this.txtLeaveMan.Size = new Size(0xa2, 0x15);
-            this.txtLeaveMan.TabIndex = 0x1d;
+            this.txtLeaveMan.Size = new Size(162, 21);
+            this.txtLeaveMan.TabIndex = 29;
             this.txtLeaveMan.ButtonCustomClick += new EventHandler(this.txtLeaveMan_ButtonCustomClick);
             this.dtStartDate.AutoSelectDate = true;
             this.dtStartDate.BackgroundStyle.Class = "DateTimeInputBackground";
-            this.dtStartDate.BorderColorFocused = Color.FromArgb(0xff, 190, 99);
+            this.dtStartDate.BorderColorFocused = Color.FromArgb(255, 190, 99);
             this.dtStartDate.ButtonDropDown.Visible = true;
             this.dtStartDate.ControlDescription = "";
             this.dtStartDate.DatatimeType = SydanixDataTimeInput.DataTimeType.yyyy年MM月dd日;
@@ -189,8 +178,8 @@ namespace EmployeeManage
             this.dtStartDate.DtStart = null;
             this.dtStartDate.Format = eDateTimePickerFormat.Long;
             this.dtStartDate.IsChoose = true;
-            this.dtStartDate.Location = new Point(0x6d, 0x55);
-            this.dtStartDate.MinDate = new DateTime(0x76c, 1, 1, 0, 0, 0, 0);
+            this.dtStartDate.Location = new Point(109, 85);
+            this.dtStartDate.MinDate = new DateTime(1900, 1, 1, 0, 0, 0, 0);
             this.dtStartDate.MonthCalendar.AnnuallyMarkedDates = new DateTime[0];
             this.dtStartDate.MonthCalendar.BackgroundStyle.BackColor = SystemColors.Window;
             this.dtStartDate.MonthCalendar.ClearButtonVisible = true;
@@ -200,7 +189,7 @@ namespace EmployeeManage
             this.dtStartDate.MonthCalendar.CommandsBackgroundStyle.BorderTop = DevComponents.DotNetBar.eStyleBorderType.Solid;
             this.dtStartDate.MonthCalendar.CommandsBackgroundStyle.BorderTopColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarDockedBorder;
             this.dtStartDate.MonthCalendar.CommandsBackgroundStyle.BorderTopWidth = 1;
-            this.dtStartDate.MonthCalendar.DisplayMonth = new DateTime(0x7d9, 10, 1, 0, 0, 0, 0);
+            this.dtStartDate.MonthCalendar.DisplayMonth = new DateTime(2009, 10, 1, 0, 0, 0, 0);
             this.dtStartDate.MonthCalendar.MarkedDates = new DateTime[0];
             this.dtStartDate.MonthCalendar.MonthlyMarkedDates = new DateTime[0];
             this.dtStartDate.MonthCalendar.NavigationBackgroundStyle.BackColor2SchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
@@ -209,23 +198,23 @@ namespace EmployeeManage
             this.dtStartDate.MonthCalendar.TodayButtonVisible = true;
             this.dtStartDate.MonthCalendar.WeeklyMarkedDays = new DayOfWeek[0];
             this.dtStartDate.Name = "dtStartDate";
-            this.dtStartDate.Size = new Size(0xa2, 0x15);
-            this.dtStartDate.TabIndex = 0x21;
+            this.dtStartDate.Size = new Size(162, 21);
+            this.dtStartDate.TabIndex = 33;
             this.labelX2.BackColor = Color.Transparent;
-            this.labelX2.Location = new Point(12, 0x5b);
+            this.labelX2.Location = new Point(12, 91);
             this.labelX2.Name = "labelX2";
-            this.labelX2.Size = new Size(0x66, 15);
-            this.labelX2.TabIndex = 0x22;
+            this.labelX2.Size = new Size(102, 15);
+            this.labelX2.TabIndex = 34;
             this.labelX2.Text = "请假开始时间：";
             this.labelX3.BackColor = Color.Transparent;
-            this.labelX3.Location = new Point(0x115, 0x5b);
+            this.labelX3.Location = new Point(277, 91);
             this.labelX3.Name = "labelX3";
-            this.labelX3.Size = new Size(0x12, 15);
-            this.labelX3.TabIndex = 0x23;
+            this.labelX3.Size = new Size(18, 15);
+            this.labelX3.TabIndex = 35;
             this.labelX3.Text = "—";
             this.dtEndDate.AutoSelectDate = true;
             this.dtEndDate.BackgroundStyle.Class = "DateTimeInputBackground";
-            this.dtEndDate.BorderColorFocused = Color.FromArgb(0xff, 190, 99);
+            this.dtEndDate.BorderColorFocused = Color.FromArgb(255, 190, 99);
             this.dtEndDate.ButtonDropDown.Visible = true;
             this.dtEndDate.ControlDescription = "";
             this.dtEndDate.DatatimeType = SydanixDataTimeInput.DataTimeType.yyyy年MM月dd日;
@@ -233,8 +222,8 @@ namespace EmployeeManage
             this.dtEndDate.DtStart = null;
             this.dtEndDate.Format = eDateTimePickerFormat.Long;
             this.dtEndDate.IsChoose = true;
-            this.dtEndDate.Location = new Point(0x12d, 0x55);
-            this.dtEndDate.MinDate = new DateTime(0x76c, 1, 1, 0, 0, 0, 0);
+            this.dtEndDate.Location = new Point(301, 85);
+            this.dtEndDate.MinDate = new DateTime(1900, 1, 1, 0, 0, 0, 0);
             this.dtEndDate.MonthCalendar.AnnuallyMarkedDates = new DateTime[0];
             this.dtEndDate.MonthCalendar.BackgroundStyle.BackColor = SystemColors.Window;
             this.dtEndDate.MonthCalendar.ClearButtonVisible = true;
@@ -244,7 +233,7 @@ namespace EmployeeManage
             this.dtEndDate.MonthCalendar.CommandsBackgroundStyle.BorderTop = DevComponents.DotNetBar.eStyleBorderType.Solid;
             this.dtEndDate.MonthCalendar.CommandsBackgroundStyle.BorderTopColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarDockedBorder;
             this.dtEndDate.MonthCalendar.CommandsBackgroundStyle.BorderTopWidth = 1;
-            this.dtEndDate.MonthCalendar.DisplayMonth = new DateTime(0x7d9, 10, 1, 0, 0, 0, 0);
+            this.dtEndDate.MonthCalendar.DisplayMonth = new DateTime(2009, 10, 1, 0, 0, 0, 0);
             this.dtEndDate.MonthCalendar.MarkedDates = new DateTime[0];
             this.dtEndDate.MonthCalendar.MonthlyMarkedDates = new DateTime[0];
             this.dtEndDate.MonthCalendar.NavigationBackgroundStyle.BackColor2SchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
@@ -253,22 +242,22 @@ namespace EmployeeManage
             this.dtEndDate.MonthCalendar.TodayButtonVisible = true;
             this.dtEndDate.MonthCalendar.WeeklyMarkedDays = new DayOfWeek[0];
             this.dtEndDate.Name = "dtEndDate";
-            this.dtEndDate.Size = new Size(0xa2, 0x15);
-            this.dtEndDate.TabIndex = 0x24;
+            this.dtEndDate.Size = new Size(162, 21);
+            this.dtEndDate.TabIndex = 36;
             this.btnSearch.AccessibleRole = AccessibleRole.PushButton;
             this.btnSearch.ColorTable = DevComponents.DotNetBar.eButtonColor.Flat;
-            this.btnSearch.Location = new Point(0x219, 0x55);
+            this.btnSearch.Location = new Point(537, 85);
             this.btnSearch.Name = "btnSearch";
             this.btnSearch.Shape = new RoundRectangleShapeDescriptor();
-            this.btnSearch.Size = new Size(0x4b, 0x17);
-            this.btnSearch.TabIndex = 0x25;
+            this.btnSearch.Size = new Size(75, 23);
+            this.btnSearch.TabIndex = 37;
             this.btnSearch.Text = "查询";
             this.btnSearch.Click += new EventHandler(this.btnSearch_Click);
             base.AcceptButton = this.btnSearch;
             base.AutoScaleDimensions = new SizeF(6f, 12f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            this.BackColor2 = Color.FromArgb(0xaf, 210, 0xff);
-            base.ClientSize = new Size(0x292, 0x90);
+            this.BackColor2 = Color.FromArgb(175, 210, 255);
+            base.ClientSize = new Size(658, 144);
             base.Controls.Add(this.btnSearch);
             base.Controls.Add(this.dtEndDate);
             base.Controls.Add(this.labelX3);
@@ -278,7 +267,7 @@ namespace EmployeeManage
             base.Controls.Add(this.labelX1);
             base.Controls.Add(this.txtLeaveMan);
             base.Controls.Add(this.labelX2);
-            this.ForeColor = Color.FromArgb(8, 0x37, 0x72);
+            this.ForeColor = Color.FromArgb(8, 55, 114);
             base.Location = new Point(0, 0);
             base.Name = "EmployeeLeaveDaySearchFrm";
             this.dtStartDate.EndInit();

@@ -20,22 +20,11 @@ namespace EmployeeManage
         private LabelX labelX2;
         private LabelX labelX3;
         private SydanixBaseButton btnSearch;
-        private QueryDelegate queryHandler;
         private IContainer components = null;
 
         public delegate void QueryDelegate(string strWhere);
 
-        public event QueryDelegate queryDelegate
-        {
-            add
-            {
-                this.queryHandler += value;
-            }
-            remove
-            {
-                this.queryHandler -= value;
-            }
-        }
+        public event QueryDelegate queryDelegate;
 
         public EmployeeSearchFrm()
         {
@@ -69,7 +58,7 @@ namespace EmployeeManage
             }
             if (str != string.Empty)
             {
-                this.queryHandler(str);
+                this.queryDelegate(str);
             }
             base.Close();
             GlobalClass.App.Activate();
@@ -108,7 +97,7 @@ namespace EmployeeManage
             this.labelX1.Text = "员工姓名：";
             this.txtEmployeeName.Border.Class = "TextBoxBorder";
             this.txtEmployeeName.ControlDescription = "员工姓名";
-            this.txtEmployeeName.FocusColor = Color.FromArgb(0xff, 190, 99);
+            this.txtEmployeeName.FocusColor = Color.FromArgb(255, 190, 99);
             this.txtEmployeeName.InputType = inputType.AllString;
             this.txtEmployeeName.Location = new Point(84, 38);
             this.txtEmployeeName.MaxLength = 20;
@@ -122,7 +111,7 @@ namespace EmployeeManage
             this.labelX2.Text = "工号：";
             this.txtEmployeeThing.Border.Class = "TextBoxBorder";
             this.txtEmployeeThing.ControlDescription = "工号";
-            this.txtEmployeeThing.FocusColor = Color.FromArgb(0xff, 190, 99);
+            this.txtEmployeeThing.FocusColor = Color.FromArgb(255, 190, 99);
             this.txtEmployeeThing.InputType = inputType.AllString;
             this.txtEmployeeThing.Location = new Point(292, 38);
             this.txtEmployeeThing.MaxLength = 20;
@@ -137,7 +126,7 @@ namespace EmployeeManage
             this.txtEmployeeUnit.Border.Class = "TextBoxBorder";
             this.txtEmployeeUnit.ButtonCustom.Visible = true;
             this.txtEmployeeUnit.ControlDescription = "所在部门";
-            this.txtEmployeeUnit.FocusColor = Color.FromArgb(0xff, 190, 99);
+            this.txtEmployeeUnit.FocusColor = Color.FromArgb(255, 190, 99);
             this.txtEmployeeUnit.InputType = inputType.AllString;
             this.txtEmployeeUnit.Location = new Point(84, 82);
             this.txtEmployeeUnit.Name = "txtEmployeeUnit";
@@ -157,7 +146,7 @@ namespace EmployeeManage
             base.AcceptButton = this.btnSearch;
             base.AutoScaleDimensions = new SizeF(6f, 12f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            this.BackColor2 = Color.FromArgb(0xaf, 210, 0xff);
+            this.BackColor2 = Color.FromArgb(175, 210, 255);
             base.ClientSize = new Size(530, 130);
             base.Controls.Add(this.btnSearch);
             base.Controls.Add(this.txtEmployeeUnit);
@@ -166,7 +155,7 @@ namespace EmployeeManage
             base.Controls.Add(this.labelX2);
             base.Controls.Add(this.txtEmployeeName);
             base.Controls.Add(this.labelX1);
-            this.ForeColor = Color.FromArgb(8, 0x37, 0x72);
+            this.ForeColor = Color.FromArgb(8, 55, 114);
             base.Location = new Point(0, 0);
             base.Name = "EmployeeSearchFrm";
             base.ResumeLayout(false);
