@@ -44,8 +44,7 @@ namespace EmployeeManage
             // AdvTreeSearchBind on its next click.
             btnSearch.Text = "查看所有部门";
             show=false;
-            DataSet ds = new DataSet();
-            ds = departmentBll.GetList(strWhere);
+            DataSet ds = departmentBll.GetList(strWhere);
             int i = ds.Tables[0].Rows.Count;
             // When the query returns no rows, the existing nodes are left in place and the tree is
             // not cleared.
@@ -100,14 +99,13 @@ namespace EmployeeManage
         /// </summary>
         private void AdvTreeChildrenBind(Node parentNode)
         {
-            DataSet ds = new DataSet();
             // The DataKey must be non-empty before int.Parse runs. An empty key simply leaves the
             // node without children.
             if (parentNode.DataKeyString != null && ("" != parentNode.DataKeyString))
             {
                 // Issues one query per node, so binding costs one round trip for every department
                 // in the tree. The recursion ends at nodes whose query returns no rows.
-                ds = departmentBll.GetChildrenList(int.Parse(parentNode.DataKeyString), "");
+                DataSet ds = departmentBll.GetChildrenList(int.Parse(parentNode.DataKeyString), "");
                 int i = ds.Tables[0].Rows.Count;
                 if (i < 1)
                 {
@@ -121,38 +119,38 @@ namespace EmployeeManage
 
                     for (int j = 0; j < i; j++)
                     {
-                        Node abrtn = new Node();
+                        Node childNode = new Node();
 
-                        abrtn.DataKey = ds.Tables[0].Rows[j]["ID"].ToString();
-                        abrtn.Text = ds.Tables[0].Rows[j]["DepartmentName"].ToString();
-                        abrtn.Name = ds.Tables[0].Rows[j]["DelState"].ToString();
-                        abrtn.Tag = "1";
-                        abrtn.Expand();
-                        abrtn.ExpandVisibility = eNodeExpandVisibility.Visible;
-                        abrtn.ContextMenu = btnNodePopup;
+                        childNode.DataKey = ds.Tables[0].Rows[j]["ID"].ToString();
+                        childNode.Text = ds.Tables[0].Rows[j]["DepartmentName"].ToString();
+                        childNode.Name = ds.Tables[0].Rows[j]["DelState"].ToString();
+                        childNode.Tag = "1";
+                        childNode.Expand();
+                        childNode.ExpandVisibility = eNodeExpandVisibility.Visible;
+                        childNode.ContextMenu = btnNodePopup;
                         Cell cell2 = new Cell(ds.Tables[0].Rows[j]["WorkAddress"].ToString());
-                        abrtn.Cells.Add(cell2);
+                        childNode.Cells.Add(cell2);
 
                         Cell cell3 = new Cell(ds.Tables[0].Rows[j]["Tel"].ToString());
-                        abrtn.Cells.Add(cell3);
+                        childNode.Cells.Add(cell3);
 
                         Cell cell4 = new Cell(ds.Tables[0].Rows[j]["Faxes"].ToString());
-                        abrtn.Cells.Add(cell4);
+                        childNode.Cells.Add(cell4);
 
                         Cell cell5 = new Cell(ds.Tables[0].Rows[j]["Email"].ToString());
-                        abrtn.Cells.Add(cell5);
+                        childNode.Cells.Add(cell5);
                         // bool.Parse throws on anything other than "True"/"False"
                         // (case-insensitive), so DelState must come back as a boolean column.
-                        if (bool.Parse(abrtn.Name))
+                        if (bool.Parse(childNode.Name))
                         {
-                            abrtn.Image = Properties.Resources.del;
+                            childNode.Image = Properties.Resources.del;
                         }
                         else
                         {
-                            abrtn.Image = Properties.Resources.Home2;
+                            childNode.Image = Properties.Resources.Home2;
                         }
-                        parentNode.Nodes.Add(abrtn);
-                        AdvTreeChildrenBind(abrtn);
+                        parentNode.Nodes.Add(childNode);
+                        AdvTreeChildrenBind(childNode);
                     }
                 }
             }
@@ -172,7 +170,7 @@ namespace EmployeeManage
                 // Adding is allowed only with exactly one enabled node selected. The new
                 // department is created under that node, whose id and name are passed to the edit
                 // form.
-                if (advTree.SelectedNodes.Count == 1 && advTree.SelectedNode.Name.ToString().Equals("False"))
+                if (advTree.SelectedNodes.Count == 1 && advTree.SelectedNode.Name.Equals("False"))
                 {
                     DepartmentEditFrm deptEdit = new DepartmentEditFrm(int.Parse(advTree.SelectedNode.DataKey.ToString()), advTree.SelectedNode.Text);
                     deptEdit.ShowDialog();
@@ -202,7 +200,7 @@ namespace EmployeeManage
             if (null != advTree.SelectedNode)
             {
                 //选中的节点的条数等于1 
-                if (advTree.SelectedNodes.Count == 1 && advTree.SelectedNode.Name.ToString().Equals("False"))
+                if (advTree.SelectedNodes.Count == 1 && advTree.SelectedNode.Name.Equals("False"))
                 { 
                     // The single-argument constructor opens the edit form for the existing
                     // department with this id.
@@ -234,11 +232,11 @@ namespace EmployeeManage
         private void btnDel_Click(object sender, EventArgs e)
         {
             // Disabling is allowed only on an enabled department below the top level, i.e. one
-            // whose Name holds "False" and whose Tag is not "root". The answer is compared with 6,
-            // the numeric value of DialogResult.Yes, so any other button leaves the data untouched.
-            if (advTree.SelectedNode != null && advTree.SelectedNode.Name.ToString().Equals("False") && !"root".Equals(advTree.SelectedNode.Tag))
+            // whose Name holds "False" and whose Tag is not "root". Any answer other than Yes
+            // leaves the data untouched.
+            if (advTree.SelectedNode != null && advTree.SelectedNode.Name.Equals("False") && !"root".Equals(advTree.SelectedNode.Tag))
             {
-                if ((int)AppMessage.Show(this, "Q9000", "确认是否停用部门") == 6)
+                if (AppMessage.Show(this, "Q9000", "确认是否停用部门") == DialogResult.Yes)
                 {
                     // The value 1 is written to DelState for the node and every loaded descendant.
                     ContextMenuDelete(advTree.SelectedNode, 1);
@@ -259,31 +257,31 @@ namespace EmployeeManage
         /// 子节点修改
         /// </summary>
         /// <param name="nodeCollection"></param>
-        /// <param name="Tag"></param>
-        public void DeleteChildrenAll(NodeCollection nodeCollection, int Tag)
+        /// <param name="delState"></param>
+        public void DeleteChildrenAll(NodeCollection nodeCollection, int delState)
         {
             // Writes DelState for every node in the collection and recurses into its children. The
             // result is that the whole subtree below the starting collection ends with the same
             // value.
             foreach (Node node in nodeCollection)
             {
-                UtilDataOperater.Operate("dbo.Employee_Department", "ID", "DelState", node.DataKeyString.ToString(), Tag);
-                DeleteChildrenAll(node.Nodes, Tag);
+                UtilDataOperater.Operate("dbo.Employee_Department", "ID", "DelState", node.DataKeyString, delState);
+                DeleteChildrenAll(node.Nodes, delState);
                 for (int i = 0; i < node.Nodes.Count; i++)
                 {
-                    UtilDataOperater.Operate("dbo.Employee_Department", "ID", "DelState", node.Nodes[i].DataKeyString.ToString(), Tag);
-                    DeleteChildrenAll(node.Nodes, Tag);
+                    UtilDataOperater.Operate("dbo.Employee_Department", "ID", "DelState", node.Nodes[i].DataKeyString, delState);
+                    DeleteChildrenAll(node.Nodes, delState);
                 }
                 if (node.Nodes.Count > 0)
                 {
-                    this.DeleteChildrenAll(node.Nodes, Tag);
+                    this.DeleteChildrenAll(node.Nodes, delState);
                 }
             }
         }
         /// <summary>
         /// 修改节点的state 的值
         /// </summary>
-        public void ContextMenuDelete(Node node, int Tag)
+        public void ContextMenuDelete(Node node, int delState)
         {
             // Node.Tag marks the level. "root" is set on top-level rows and "1" on every child, so
             // a root department can never be disabled, re-enabled or deleted from this form.
@@ -296,8 +294,8 @@ namespace EmployeeManage
                 // Writes the node's own DelState first, then passes the same value down the
                 // subtree. Only nodes already loaded in the tree are reached, so the tree must be
                 // bound before this is called.
-                UtilDataOperater.Operate("dbo.Employee_Department", "ID", "DelState", node.DataKeyString.ToString(), Tag);
-                DeleteChildrenAll(node.Nodes, Tag);
+                UtilDataOperater.Operate("dbo.Employee_Department", "ID", "DelState", node.DataKeyString, delState);
+                DeleteChildrenAll(node.Nodes, delState);
 
             }
         }
@@ -312,7 +310,7 @@ namespace EmployeeManage
             // Re-enabling applies only to a disabled node (Name "True"). The value 0 is then
             // written down the whole loaded subtree, so children come back together with their
             // parent.
-            if (null != advTree.SelectedNode && advTree.SelectedNode.Name.ToString().Equals("True"))
+            if (null != advTree.SelectedNode && advTree.SelectedNode.Name.Equals("True"))
             {
                 ContextMenuDelete(advTree.SelectedNode, 0);
                 AppMessage.Show(this, "Iutil", "启用成功");
@@ -417,7 +415,7 @@ namespace EmployeeManage
             // An enabled node, or no selection at all, enables add, edit and disable. A disabled
             // node enables only re-enable and delete. The toolbar and the context menu must stay
             // in step.
-            if( (advTree.SelectedNode == null) ||(!advTree.SelectedNode.Name.ToString().Equals("True")))
+            if( (advTree.SelectedNode == null) ||(!advTree.SelectedNode.Name.Equals("True")))
             {
                 btnAdd.Enabled = true;
                 btnUpdate.Enabled = true;
@@ -481,11 +479,10 @@ namespace EmployeeManage
             // show=true makes the next btnSearch click return to the full view through
             // AdvTreeBind.
             show= true ;
-            DataSet ds = new DataSet();
             // Uses GetListTop and GetALLChildrenList instead of the full-view queries. Apart from
             // those calls, binding is identical to AdvTreeBind, including the "root"/"1" tags that
             // the state changes depend on.
-            ds = departmentBll.GetListTop(strWhere);
+            DataSet ds = departmentBll.GetListTop(strWhere);
             int i = ds.Tables[0].Rows.Count;
             if (i >= 1)
             {
@@ -529,10 +526,9 @@ namespace EmployeeManage
         /// </summary>
         private void AdvTreeSearchChildrenBind(Node parentNode)
         {
-            DataSet ds = new DataSet();
             if (parentNode.DataKeyString != null && ("" != parentNode.DataKeyString))
             {
-                ds = departmentBll.GetALLChildrenList(int.Parse(parentNode.DataKeyString), string.Empty);
+                DataSet ds = departmentBll.GetALLChildrenList(int.Parse(parentNode.DataKeyString), string.Empty);
                 int i = ds.Tables[0].Rows.Count;
                 if (i < 1)
                 {
@@ -546,36 +542,36 @@ namespace EmployeeManage
 
                     for (int j = 0; j < i; j++)
                     {
-                        Node abrtn = new Node();
+                        Node childNode = new Node();
 
-                        abrtn.DataKey = ds.Tables[0].Rows[j]["ID"].ToString();
-                        abrtn.Text = ds.Tables[0].Rows[j]["DepartmentName"].ToString();
-                        abrtn.Name = ds.Tables[0].Rows[j]["DelState"].ToString();
-                        abrtn.Tag = "1";
-                        abrtn.Expand();
-                        abrtn.ExpandVisibility = eNodeExpandVisibility.Visible;
-                        abrtn.ContextMenu = btnNodePopup;
+                        childNode.DataKey = ds.Tables[0].Rows[j]["ID"].ToString();
+                        childNode.Text = ds.Tables[0].Rows[j]["DepartmentName"].ToString();
+                        childNode.Name = ds.Tables[0].Rows[j]["DelState"].ToString();
+                        childNode.Tag = "1";
+                        childNode.Expand();
+                        childNode.ExpandVisibility = eNodeExpandVisibility.Visible;
+                        childNode.ContextMenu = btnNodePopup;
                         Cell cell2 = new Cell(ds.Tables[0].Rows[j]["WorkAddress"].ToString());
-                        abrtn.Cells.Add(cell2);
+                        childNode.Cells.Add(cell2);
 
                         Cell cell3 = new Cell(ds.Tables[0].Rows[j]["Tel"].ToString());
-                        abrtn.Cells.Add(cell3);
+                        childNode.Cells.Add(cell3);
 
                         Cell cell4 = new Cell(ds.Tables[0].Rows[j]["Faxes"].ToString());
-                        abrtn.Cells.Add(cell4);
+                        childNode.Cells.Add(cell4);
 
                         Cell cell5 = new Cell(ds.Tables[0].Rows[j]["Email"].ToString());
-                        abrtn.Cells.Add(cell5);
-                        if (bool.Parse(abrtn.Name))
+                        childNode.Cells.Add(cell5);
+                        if (bool.Parse(childNode.Name))
                         {
-                            abrtn.Image = Properties.Resources.del;
+                            childNode.Image = Properties.Resources.del;
                         }
                         else
                         {
-                            abrtn.Image = Properties.Resources.Home2;
+                            childNode.Image = Properties.Resources.Home2;
                         }
-                        parentNode.Nodes.Add(abrtn);
-                        AdvTreeSearchChildrenBind(abrtn);
+                        parentNode.Nodes.Add(childNode);
+                        AdvTreeSearchChildrenBind(childNode);
                     }
                 }
             }
@@ -588,10 +584,10 @@ namespace EmployeeManage
         /// </summary>
         private void buttonDelete_Click(object sender, EventArgs e)
         {
-            if (advTree.SelectedNode != null && advTree.SelectedNode.Name.ToString().Equals("True"))
+            if (advTree.SelectedNode != null && advTree.SelectedNode.Name.Equals("True"))
             {
-                // As with disabling, 6 is DialogResult.Yes; any other answer cancels the delete.
-                if ((int)AppMessage.Show(this, "Q9000", "确认是否删除部门") == 6)
+                // As with disabling, any answer other than Yes cancels the delete.
+                if (AppMessage.Show(this, "Q9000", "确认是否删除部门") == DialogResult.Yes)
                 {
                     // The value 2 marks the department and its loaded subtree as deleted. This
                     // path is reachable only for disabled nodes (Name "True"), so deletion always

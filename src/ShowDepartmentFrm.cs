@@ -100,8 +100,7 @@ namespace EmployeeManage
 
         private void AdvTreeBind()
         {
-            DataSet ds = new DataSet();
-            ds = departmentBll.GetList(strWhere);
+            DataSet ds = departmentBll.GetList(strWhere);
             int dscount = ds.Tables[0].Rows.Count;
             // With no rows the existing tree is left as it is rather than cleared.
             if (dscount >= 1)
@@ -130,12 +129,11 @@ namespace EmployeeManage
 
         private void AdvTreeChildrenBind(DevComponents.AdvTree.Node parentNode)
         {
-            DataSet childrenDs = new DataSet();
             if (parentNode.DataKeyString != null && "" != parentNode.DataKeyString)
             {
                 // Children are requested with a DelState=0 filter. The DataKey must be an integer
                 // string, or int.Parse throws.
-                childrenDs = departmentBll.GetChildrenList(int.Parse(parentNode.DataKeyString), " DelState=0");
+                DataSet childrenDs = departmentBll.GetChildrenList(int.Parse(parentNode.DataKeyString), " DelState=0");
                 int childrenDscount = childrenDs.Tables[0].Rows.Count;
                 if (childrenDscount >= 1)
                 {
@@ -178,7 +176,7 @@ namespace EmployeeManage
             {
                 // Handlers get the clicked node's DataKey as the id and the selected node's text
                 // as the name. Setting DialogResult afterwards closes the modal dialog with OK.
-                MyEvent((e.Node.DataKey).ToString(), advTree.SelectedNode.Text);
+                MyEvent(e.Node.DataKey.ToString(), advTree.SelectedNode.Text);
                 DialogResult = DialogResult.OK;
             }
         }
