@@ -73,9 +73,7 @@ namespace EmployeeManage
                 {
                     try
                     {
-                        byte[] Photo = model.EmployeePhoto;
-                        Image img = Image.FromStream(new MemoryStream(Photo));
-                        picPhoto.BackgroundImage = img;
+                        picPhoto.BackgroundImage = Image.FromStream(new MemoryStream(model.EmployeePhoto));
                     }
                     catch
                     {
@@ -433,7 +431,7 @@ namespace EmployeeManage
                 }
                 model.DelState = "0";
                 model.CreateDate = DataTimeUtil.GetServerTime();
-                model.CreateUser = Sydanix.CommonLib.GlobalClass.EmployyID;
+                model.CreateUser = GlobalClass.EmployyID;
                 // This fixed value marks a record that has never been updated. UpdateUser stays
                 // empty until the first edit.
                 model.UpdateDate = DateTime.Parse("1900-01-01 01:01:01.000");
@@ -445,21 +443,20 @@ namespace EmployeeManage
                 //照相功能
                 if (picPhoto.Tag.ToString().Equals("0"))  
                 {
-                    byte[] photo = new byte[1];
                     if (strID.Equals("")) //新增的模式下
                     {
                         // A single zero byte stands for "no photo". Load shows it as blank because
                         // it fails to decode as an image.
-                        model.EmployeePhoto = photo;//增加一个字节空
+                        model.EmployeePhoto = new byte[1];//增加一个字节空
                     }
                 }
                 else
                 {
-                    if (System.IO.File.Exists(picPhoto.Tag.ToString()))
+                    if (File.Exists(picPhoto.Tag.ToString()))
                     {
                         // The file is read again at save time. If it was removed after it was
                         // chosen, the save is aborted with a message.
-                        System.IO.FileStream fs = new FileStream(picPhoto.Tag.ToString(), FileMode.Open, FileAccess.Read);
+                        FileStream fs = new FileStream(picPhoto.Tag.ToString(), FileMode.Open, FileAccess.Read);
                         byte[] photo = new byte[fs.Length];
                         fs.Read(photo, 0, (int)fs.Length);
                         fs.Close();
@@ -564,20 +561,19 @@ namespace EmployeeManage
                     model.WorkType = "";
                 }
                 model.UpdateDate = DataTimeUtil.GetServerTime();
-                model.UpdateUser = Sydanix.CommonLib.GlobalClass.EmployyID;
+                model.UpdateUser = GlobalClass.EmployyID;
                 model.PreVarchar2 = doubleInputCost.Value.ToString();
                 // In edit mode, a Tag of "0" (清除照片) replaces the stored photo with the one-byte
                 // "no photo" marker, and an empty Tag keeps the stored photo.
                 if (picPhoto.Tag.ToString().Equals("0"))
                 {
-                    byte[] photo = new byte[1];
-                    model.EmployeePhoto = photo;
+                    model.EmployeePhoto = new byte[1];
                 }
                 else if (picPhoto.Tag.ToString() != "")
                 {
-                    if (System.IO.File.Exists(picPhoto.Tag.ToString()))
+                    if (File.Exists(picPhoto.Tag.ToString()))
                     {
-                        System.IO.FileStream fs = new FileStream(picPhoto.Tag.ToString(), FileMode.Open, FileAccess.Read);
+                        FileStream fs = new FileStream(picPhoto.Tag.ToString(), FileMode.Open, FileAccess.Read);
                         byte[] photo = new byte[fs.Length];
                         fs.Read(photo, 0, (int)fs.Length);
                         fs.Close();
@@ -663,7 +659,7 @@ namespace EmployeeManage
                 Image img;
                 try
                 {
-                    img = System.Drawing.Image.FromFile(open.FileName.ToString());
+                    img = Image.FromFile(open.FileName);
                 }
                 catch
                 {
@@ -673,7 +669,7 @@ namespace EmployeeManage
                 }
                 // The path is kept in Tag so Save can read the file's bytes. FromFile holds the
                 // file open while the image is displayed.
-                picPhoto.Tag = open.FileName.ToString();//存图片路径
+                picPhoto.Tag = open.FileName;//存图片路径
                 picPhoto.BackgroundImage = img;
             }
         }

@@ -5,7 +5,6 @@ using Sydanix.CommonLib;
 using Sydanix.Model;
 using Sydanix.BLL;
 using Sydanix.Controls;
-using DevComponents.Editors.DateTimeAdv;
 using SelectForm;
 
 namespace EmployeeManage
@@ -28,7 +27,7 @@ namespace EmployeeManage
             // The end time defaults to midnight of the start day, which is earlier than the start
             // time. The user must pick an end time, or the end-before-start check in Save rejects
             // the record.
-            dtLeaveEndDate.Value = System.DateTime.Parse(dtLeaveStartDate.Value.Date.ToString());
+            dtLeaveEndDate.Value = dtLeaveStartDate.Value.Date;
 
         }
 
@@ -77,8 +76,7 @@ namespace EmployeeManage
         {
             // Validate each input in form order and stop at the first one that fails, so focus and
             // the message belong to that control.
-            bool bresult = false;
-            bresult = txtLeaveMan.Validate();
+            bool bresult = txtLeaveMan.Validate();
             if (!bresult)
             {
                 return;
@@ -159,16 +157,16 @@ namespace EmployeeManage
                 }
                 myModel.Days = integerInputDays.Value;
                 myModel.Hours = integerInputHours.Value;
-                decimal b = new decimal(0.00);
-                EmployeeModel irow = new EmployeeBLL().GetModel(myModel.LeaveMan);
-                if (irow != null)
+                decimal basePay = new decimal(0.00);
+                EmployeeModel employee = new EmployeeBLL().GetModel(myModel.LeaveMan);
+                if (employee != null)
                 {
-                    if (irow.PreVarchar2 != "")
+                    if (employee.PreVarchar2 != "")
                     {
-                        b = decimal.Parse(irow.PreVarchar2);
+                        basePay = decimal.Parse(employee.PreVarchar2);
                     }
                 }
-                myModel.WageMoney = decimal.Parse(wagesmoney.Value.ToString());
+                myModel.WageMoney = wagesmoney.Value;
                 myModel.LeaveReason = cmbLeaveReason.SelectedValue.ToString();
                 myModel.LeaveStartDate = dtLeaveStartDate.Value;
                 myModel.LeaveEndDate = dtLeaveEndDate.Value;
@@ -177,7 +175,7 @@ namespace EmployeeManage
                 myModel.CreateUser = GlobalClass.EmployyID;
                 // A new record gets this fixed UpdateDate value instead of a real update time; the
                 // update path sets the real time.
-                myModel.UpdateDate = System.DateTime.Parse("1900-01-01 01:01:01.000");
+                myModel.UpdateDate = DateTime.Parse("1900-01-01 01:01:01.000");
                 // A new record is saved with DelState "0".
                 myModel.DelState = "0";
                 try
@@ -220,16 +218,16 @@ namespace EmployeeManage
                     }
                     myModel.Days = integerInputDays.Value;
                     myModel.Hours = integerInputHours.Value;
-                    decimal b = new decimal(0.00);
-                    EmployeeModel irow = new EmployeeBLL().GetModel(myModel.LeaveMan);
-                    if (irow != null)
+                    decimal basePay = new decimal(0.00);
+                    EmployeeModel employee = new EmployeeBLL().GetModel(myModel.LeaveMan);
+                    if (employee != null)
                     {
-                        if (irow.PreVarchar2 != "")
+                        if (employee.PreVarchar2 != "")
                         {
-                            b = decimal.Parse(irow.PreVarchar2);
+                            basePay = decimal.Parse(employee.PreVarchar2);
                         }
                     }
-                    myModel.WageMoney = decimal.Parse(wagesmoney.Value.ToString());
+                    myModel.WageMoney = wagesmoney.Value;
                     myModel.LeaveReason = cmbLeaveReason.SelectedValue.ToString();
                     myModel.LeaveStartDate = dtLeaveStartDate.Value;
                     myModel.LeaveEndDate = dtLeaveEndDate.Value;
@@ -355,7 +353,7 @@ namespace EmployeeManage
         {
             // Recalculate only when both pickers hold a value. Either one can be emptied with the
             // calendar's clear button.
-            if (((DateTimeInput)dtLeaveStartDate).ValueObject != null && null != ((DateTimeInput)dtLeaveEndDate).ValueObject)
+            if (dtLeaveStartDate.ValueObject != null && null != dtLeaveEndDate.ValueObject)
             {
                 TimeSpan ts = dtLeaveEndDate.Value.Subtract(dtLeaveStartDate.Value);
                 // Round the span to whole days. Example: 09:00 on one day to 21:00 the next is 1.5
