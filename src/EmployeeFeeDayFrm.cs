@@ -26,25 +26,25 @@ namespace EmployeeManage
             InitializeComponent();
         }
 
-        private void btnQuery4_Click(object sender, EventArgs e)
+        private void btnQuery_Click(object sender, EventArgs e)
         {
-            // This local shadows the Where field, which is assigned only at line 46. The leading
-            // "and 1 = 1" lets every date clause start with "and".
+            // This local shadows the Where field, which is assigned only below, once a date is
+            // given. The leading "and 1 = 1" lets every date clause start with "and".
             string Where = "      and 1 = 1 ";
-            if ("" != dtStartDate4.Text && "" == dtEndDate4.Text)
+            if ("" != dtStartDate.Text && "" == dtEndDate.Text)
             {
-                Where += "  and CreateDate >=  '" + dtStartDate4.Value.ToString() + "' ";
+                Where += "  and CreateDate >=  '" + dtStartDate.Value.ToString() + "' ";
             }
-            if ("" == dtStartDate4.Text && "" != dtEndDate4.Text)
+            if ("" == dtStartDate.Text && "" != dtEndDate.Text)
             {
                 // A day is added to the end date and compared with "<" so that the whole end day
                 // is included. For example, an end date of the 5th becomes "CreateDate < the 6th
                 // at 00:00".
-                Where += "  and  CreateDate <  '" + dtEndDate4.Value.AddDays(1).ToString() + "' ";
+                Where += "  and  CreateDate <  '" + dtEndDate.Value.AddDays(1).ToString() + "' ";
             }
-            if ("" != dtStartDate4.Text && "" != dtEndDate4.Text)
+            if ("" != dtStartDate.Text && "" != dtEndDate.Text)
             {
-                Where += "  and CreateDate >=  '" + dtStartDate4.Value.ToString() + "'  and  CreateDate <  '" + dtEndDate4.Value.AddDays(1).ToString() + "' ";
+                Where += "  and CreateDate >=  '" + dtStartDate.Value.ToString() + "'  and  CreateDate <  '" + dtEndDate.Value.AddDays(1).ToString() + "' ";
             }
             // The field is set and the query started only when at least one date was given; with
             // both dates empty nothing runs and the grid keeps its previous rows.
@@ -55,56 +55,56 @@ namespace EmployeeManage
             }
         }
 
-        private void btnReset4_Click(object sender, EventArgs e)
+        private void btnReset_Click(object sender, EventArgs e)
         {
-            dtStartDate4.ResetValue();
-            dtEndDate4.ResetValue();
-            dgv412.DataSource = null;
+            dtStartDate.ResetValue();
+            dtEndDate.ResetValue();
+            dgvLeaveDay.DataSource = null;
         }
 
-        private void btnClose4_Click(object sender, EventArgs e)
+        private void btnClose_Click(object sender, EventArgs e)
         {
             this.Close();
         }
 
-        private void btnPrint413_Click(object sender, EventArgs e)
+        private void btnPrint_Click(object sender, EventArgs e)
         {
             // Printing is skipped when the grid has no rows.
-            if (dgv412.RowCount > 0)
+            if (dgvLeaveDay.RowCount > 0)
             {
                 printer.Title = infomodel.CompanyName + "员工请假统计表";
                 printer.TitleFont = new System.Drawing.Font("Tahoma", 10f);
                 printer.Footer = "";
                 // The date range footer is added only when both dates are set; otherwise the
                 // footer stays empty.
-                if (null != dtStartDate4.ValueObject && null != dtEndDate4.ValueObject)
+                if (null != dtStartDate.ValueObject && null != dtEndDate.ValueObject)
                 {
-                    printer.Footer = dtStartDate4.Value.ToString("yyyy-MM-dd") + "至" + dtEndDate4.Value.ToString("yyyy-MM-dd");
+                    printer.Footer = dtStartDate.Value.ToString("yyyy-MM-dd") + "至" + dtEndDate.Value.ToString("yyyy-MM-dd");
                 }
-                printer.PrintNoDisplayIsFirstColumn(dgv412, false);
+                printer.PrintNoDisplayIsFirstColumn(dgvLeaveDay, false);
             }
         }
 
-        private void btnPrintView413_Click(object sender, EventArgs e)
+        private void btnPrintView_Click(object sender, EventArgs e)
         {
-            if (dgv412.RowCount > 0)
+            if (dgvLeaveDay.RowCount > 0)
             {
                 printer.Title = infomodel.CompanyName + "员工请假统计表";
                 printer.TitleFont = new System.Drawing.Font("Tahoma", 10f);
                 printer.Footer = "";
-                if (null != dtStartDate4.ValueObject && null != dtEndDate4.ValueObject)
+                if (null != dtStartDate.ValueObject && null != dtEndDate.ValueObject)
                 {
-                    printer.Footer = dtStartDate4.Value.ToString("yyyy-MM-dd") + "至" + dtEndDate4.Value.ToString("yyyy-MM-dd");
+                    printer.Footer = dtStartDate.Value.ToString("yyyy-MM-dd") + "至" + dtEndDate.Value.ToString("yyyy-MM-dd");
                 }
-                printer.PrintPreviewNoDisplayIsFirstColumn(dgv412, false);
+                printer.PrintPreviewNoDisplayIsFirstColumn(dgvLeaveDay, false);
             }
         }
 
-        private void btnExcel423_Click(object sender, EventArgs e)
+        private void btnExcel_Click(object sender, EventArgs e)
         {
             // This is copied to a local because the export call takes the grid by ref.
-            DataGridViewX dgv = dgv412;
-            if (this.dgv412.RowCount < 1)
+            DataGridViewX dgv = dgvLeaveDay;
+            if (this.dgvLeaveDay.RowCount < 1)
             {
                 return;
             }
@@ -163,7 +163,7 @@ namespace EmployeeManage
         }
         public void ShowQueryThread()
         {
-            SydanixDataGidView dgv = this.dgv412;
+            SydanixDataGidView dgv = this.dgvLeaveDay;
             if (dgv.InvokeRequired)
             {
                 mydelegate dlg = new mydelegate(ShowQuery);
@@ -212,48 +212,48 @@ namespace EmployeeManage
 " LeaveMan  ";
             // The grid is cleared before rebinding so that DataBindingComplete recomputes the
             // totals from the new table only.
-            dgv412.DataSource = null;
+            dgvLeaveDay.DataSource = null;
             DataTable dt = DbHelperSQL.Query(strSql).Tables[0];
-            this.dgv412.DataSource = dt;
+            this.dgvLeaveDay.DataSource = dt;
         }
         /// <summary>
         /// Recomputes the summary line after every bind, including a bind to null, which gives zero
         /// rows and zero totals.
         /// </summary>
-        private void dgv412_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        private void dgvLeaveDay_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             double t_Day = 0;
             double t_Hours = 0;
             double t_WageMoney = 0;
-            for (int i = 0; i < this.dgv412.RowCount; i++)
+            for (int i = 0; i < this.dgvLeaveDay.RowCount; i++)
             {
                 // A row is added to the totals only if all three cells are non-null. A skipped row
                 // still counts toward the "共N项" row count.
-                if (null != dgv412.Rows[i].Cells["Days"].Value && null != dgv412.Rows[i].Cells["Hours"].Value && null != dgv412.Rows[i].Cells["WageMoney"].Value)
+                if (null != dgvLeaveDay.Rows[i].Cells["Days"].Value && null != dgvLeaveDay.Rows[i].Cells["Hours"].Value && null != dgvLeaveDay.Rows[i].Cells["WageMoney"].Value)
                 {
-                    t_Day += double.Parse(dgv412.Rows[i].Cells["Days"].Value.ToString());
-                    t_Hours += double.Parse(dgv412.Rows[i].Cells["Hours"].Value.ToString());
-                    t_WageMoney += double.Parse(dgv412.Rows[i].Cells["WageMoney"].Value.ToString());
+                    t_Day += double.Parse(dgvLeaveDay.Rows[i].Cells["Days"].Value.ToString());
+                    t_Hours += double.Parse(dgvLeaveDay.Rows[i].Cells["Hours"].Value.ToString());
+                    t_WageMoney += double.Parse(dgvLeaveDay.Rows[i].Cells["WageMoney"].Value.ToString());
                 }
             }
             // Days are shown to 3 decimals, and hours and wages to 2.
-            this.txtStat412.Text = "共" + dgv412.RowCount.ToString() + "项   天数总计：" + t_Day.ToString("0.000") + "        小时数总计：" + t_Hours.ToString("0.00") + "         扣除工资金额总计：" + t_WageMoney.ToString("0.00") + "元";
+            this.txtStat.Text = "共" + dgvLeaveDay.RowCount.ToString() + "项   天数总计：" + t_Day.ToString("0.000") + "        小时数总计：" + t_Hours.ToString("0.00") + "         扣除工资金额总计：" + t_WageMoney.ToString("0.00") + "元";
         }
 
         private DevComponents.DotNetBar.PanelEx panelEx1;
         private DevComponents.DotNetBar.PanelEx panelEx2;
-        private Sydanix.Controls.SydanixBaseButton btnExcel423;
-        private Sydanix.Controls.SydanixBaseButton btnClose4;
-        private Sydanix.Controls.SydanixBaseButton btnPrintView413;
-        private Sydanix.Controls.SydanixBaseButton btnReset4;
-        private Sydanix.Controls.SydanixBaseButton btnPrint413;
-        private Sydanix.Controls.SydanixBaseButton btnQuery4;
+        private Sydanix.Controls.SydanixBaseButton btnExcel;
+        private Sydanix.Controls.SydanixBaseButton btnClose;
+        private Sydanix.Controls.SydanixBaseButton btnPrintView;
+        private Sydanix.Controls.SydanixBaseButton btnReset;
+        private Sydanix.Controls.SydanixBaseButton btnPrint;
+        private Sydanix.Controls.SydanixBaseButton btnQuery;
         private DevComponents.DotNetBar.LabelX labelX7;
-        private Sydanix.Controls.SydanixDataTimeInput dtEndDate4;
-        private Sydanix.Controls.SydanixDataTimeInput dtStartDate4;
+        private Sydanix.Controls.SydanixDataTimeInput dtEndDate;
+        private Sydanix.Controls.SydanixDataTimeInput dtStartDate;
         private DevComponents.DotNetBar.LabelX labelX8;
-        private Sydanix.Controls.SydanixTextBox txtStat412;
-        private Sydanix.Controls.SydanixDataGidView dgv412;
+        private Sydanix.Controls.SydanixTextBox txtStat;
+        private Sydanix.Controls.SydanixDataGidView dgvLeaveDay;
         private System.Windows.Forms.DataGridViewTextBoxColumn EmployeeName;
         private System.Windows.Forms.DataGridViewTextBoxColumn Days;
         private System.Windows.Forms.DataGridViewTextBoxColumn Hours;
@@ -282,31 +282,31 @@ namespace EmployeeManage
             System.Windows.Forms.DataGridViewCellStyle hoursStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle wageStyle = new System.Windows.Forms.DataGridViewCellStyle();
             this.panelEx1 = new DevComponents.DotNetBar.PanelEx();
-            this.btnExcel423 = new Sydanix.Controls.SydanixBaseButton();
-            this.btnClose4 = new Sydanix.Controls.SydanixBaseButton();
-            this.btnPrintView413 = new Sydanix.Controls.SydanixBaseButton();
-            this.btnReset4 = new Sydanix.Controls.SydanixBaseButton();
-            this.btnPrint413 = new Sydanix.Controls.SydanixBaseButton();
-            this.btnQuery4 = new Sydanix.Controls.SydanixBaseButton();
+            this.btnExcel = new Sydanix.Controls.SydanixBaseButton();
+            this.btnClose = new Sydanix.Controls.SydanixBaseButton();
+            this.btnPrintView = new Sydanix.Controls.SydanixBaseButton();
+            this.btnReset = new Sydanix.Controls.SydanixBaseButton();
+            this.btnPrint = new Sydanix.Controls.SydanixBaseButton();
+            this.btnQuery = new Sydanix.Controls.SydanixBaseButton();
             this.labelX7 = new DevComponents.DotNetBar.LabelX();
-            this.dtEndDate4 = new Sydanix.Controls.SydanixDataTimeInput(this.components);
-            this.dtStartDate4 = new Sydanix.Controls.SydanixDataTimeInput(this.components);
+            this.dtEndDate = new Sydanix.Controls.SydanixDataTimeInput(this.components);
+            this.dtStartDate = new Sydanix.Controls.SydanixDataTimeInput(this.components);
             this.labelX8 = new DevComponents.DotNetBar.LabelX();
             this.panelEx2 = new DevComponents.DotNetBar.PanelEx();
-            this.dgv412 = new Sydanix.Controls.SydanixDataGidView(this.components);
+            this.dgvLeaveDay = new Sydanix.Controls.SydanixDataGidView(this.components);
             this.EmployeeName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Days = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Hours = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.WageMoney = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.txtStat412 = new Sydanix.Controls.SydanixTextBox();
+            this.txtStat = new Sydanix.Controls.SydanixTextBox();
             this.panelEx8 = new DevComponents.DotNetBar.PanelEx();
             this.labelStat = new DevComponents.DotNetBar.LabelX();
             this.progressBarX1 = new DevComponents.DotNetBar.Controls.ProgressBarX();
             this.panelEx1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dtEndDate4)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dtStartDate4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtEndDate)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtStartDate)).BeginInit();
             this.panelEx2.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dgv412)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvLeaveDay)).BeginInit();
             this.panelEx8.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -314,15 +314,15 @@ namespace EmployeeManage
             // 
             this.panelEx1.CanvasColor = System.Drawing.SystemColors.Control;
             this.panelEx1.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
-            this.panelEx1.Controls.Add(this.btnExcel423);
-            this.panelEx1.Controls.Add(this.btnClose4);
-            this.panelEx1.Controls.Add(this.btnPrintView413);
-            this.panelEx1.Controls.Add(this.btnReset4);
-            this.panelEx1.Controls.Add(this.btnPrint413);
-            this.panelEx1.Controls.Add(this.btnQuery4);
+            this.panelEx1.Controls.Add(this.btnExcel);
+            this.panelEx1.Controls.Add(this.btnClose);
+            this.panelEx1.Controls.Add(this.btnPrintView);
+            this.panelEx1.Controls.Add(this.btnReset);
+            this.panelEx1.Controls.Add(this.btnPrint);
+            this.panelEx1.Controls.Add(this.btnQuery);
             this.panelEx1.Controls.Add(this.labelX7);
-            this.panelEx1.Controls.Add(this.dtEndDate4);
-            this.panelEx1.Controls.Add(this.dtStartDate4);
+            this.panelEx1.Controls.Add(this.dtEndDate);
+            this.panelEx1.Controls.Add(this.dtStartDate);
             this.panelEx1.Controls.Add(this.labelX8);
             this.panelEx1.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelEx1.Location = new System.Drawing.Point(0, 0);
@@ -336,77 +336,77 @@ namespace EmployeeManage
             this.panelEx1.Style.GradientAngle = 90;
             this.panelEx1.TabIndex = 0;
             // 
-            // btnExcel423
+            // btnExcel
             // 
-            this.btnExcel423.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.btnExcel423.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.btnExcel423.Location = new System.Drawing.Point(962, 12);
-            this.btnExcel423.Name = "btnExcel423";
-            this.btnExcel423.Shape = new DevComponents.DotNetBar.RoundRectangleShapeDescriptor();
-            this.btnExcel423.Size = new System.Drawing.Size(75, 23);
-            this.btnExcel423.TabIndex = 135;
-            this.btnExcel423.Text = "导出Excel";
-            this.btnExcel423.Click += new System.EventHandler(this.btnExcel423_Click);
+            this.btnExcel.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnExcel.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.btnExcel.Location = new System.Drawing.Point(962, 12);
+            this.btnExcel.Name = "btnExcel";
+            this.btnExcel.Shape = new DevComponents.DotNetBar.RoundRectangleShapeDescriptor();
+            this.btnExcel.Size = new System.Drawing.Size(75, 23);
+            this.btnExcel.TabIndex = 135;
+            this.btnExcel.Text = "导出Excel";
+            this.btnExcel.Click += new System.EventHandler(this.btnExcel_Click);
             // 
-            // btnClose4
+            // btnClose
             // 
-            this.btnClose4.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.btnClose4.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.btnClose4.Location = new System.Drawing.Point(676, 12);
-            this.btnClose4.Name = "btnClose4";
-            this.btnClose4.Shape = new DevComponents.DotNetBar.RoundRectangleShapeDescriptor();
-            this.btnClose4.Size = new System.Drawing.Size(75, 23);
-            this.btnClose4.TabIndex = 137;
-            this.btnClose4.Text = "关闭";
-            this.btnClose4.Click += new System.EventHandler(this.btnClose4_Click);
+            this.btnClose.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnClose.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.btnClose.Location = new System.Drawing.Point(676, 12);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Shape = new DevComponents.DotNetBar.RoundRectangleShapeDescriptor();
+            this.btnClose.Size = new System.Drawing.Size(75, 23);
+            this.btnClose.TabIndex = 137;
+            this.btnClose.Text = "关闭";
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
-            // btnPrintView413
+            // btnPrintView
             // 
-            this.btnPrintView413.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.btnPrintView413.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.btnPrintView413.Location = new System.Drawing.Point(869, 12);
-            this.btnPrintView413.Name = "btnPrintView413";
-            this.btnPrintView413.Shape = new DevComponents.DotNetBar.RoundRectangleShapeDescriptor();
-            this.btnPrintView413.Size = new System.Drawing.Size(75, 23);
-            this.btnPrintView413.TabIndex = 133;
-            this.btnPrintView413.Text = "预览";
-            this.btnPrintView413.Click += new System.EventHandler(this.btnPrintView413_Click);
+            this.btnPrintView.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnPrintView.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.btnPrintView.Location = new System.Drawing.Point(869, 12);
+            this.btnPrintView.Name = "btnPrintView";
+            this.btnPrintView.Shape = new DevComponents.DotNetBar.RoundRectangleShapeDescriptor();
+            this.btnPrintView.Size = new System.Drawing.Size(75, 23);
+            this.btnPrintView.TabIndex = 133;
+            this.btnPrintView.Text = "预览";
+            this.btnPrintView.Click += new System.EventHandler(this.btnPrintView_Click);
             // 
-            // btnReset4
+            // btnReset
             // 
-            this.btnReset4.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.btnReset4.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.btnReset4.Location = new System.Drawing.Point(579, 12);
-            this.btnReset4.Name = "btnReset4";
-            this.btnReset4.Shape = new DevComponents.DotNetBar.RoundRectangleShapeDescriptor();
-            this.btnReset4.Size = new System.Drawing.Size(75, 23);
-            this.btnReset4.TabIndex = 132;
-            this.btnReset4.Text = "重置";
-            this.btnReset4.Click += new System.EventHandler(this.btnReset4_Click);
+            this.btnReset.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnReset.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.btnReset.Location = new System.Drawing.Point(579, 12);
+            this.btnReset.Name = "btnReset";
+            this.btnReset.Shape = new DevComponents.DotNetBar.RoundRectangleShapeDescriptor();
+            this.btnReset.Size = new System.Drawing.Size(75, 23);
+            this.btnReset.TabIndex = 132;
+            this.btnReset.Text = "重置";
+            this.btnReset.Click += new System.EventHandler(this.btnReset_Click);
             // 
-            // btnPrint413
+            // btnPrint
             // 
-            this.btnPrint413.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.btnPrint413.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.btnPrint413.Location = new System.Drawing.Point(772, 12);
-            this.btnPrint413.Name = "btnPrint413";
-            this.btnPrint413.Shape = new DevComponents.DotNetBar.RoundRectangleShapeDescriptor();
-            this.btnPrint413.Size = new System.Drawing.Size(75, 23);
-            this.btnPrint413.TabIndex = 134;
-            this.btnPrint413.Text = "打印";
-            this.btnPrint413.Click += new System.EventHandler(this.btnPrint413_Click);
+            this.btnPrint.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnPrint.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.btnPrint.Location = new System.Drawing.Point(772, 12);
+            this.btnPrint.Name = "btnPrint";
+            this.btnPrint.Shape = new DevComponents.DotNetBar.RoundRectangleShapeDescriptor();
+            this.btnPrint.Size = new System.Drawing.Size(75, 23);
+            this.btnPrint.TabIndex = 134;
+            this.btnPrint.Text = "打印";
+            this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
             // 
-            // btnQuery4
+            // btnQuery
             // 
-            this.btnQuery4.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.btnQuery4.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.btnQuery4.Location = new System.Drawing.Point(487, 12);
-            this.btnQuery4.Name = "btnQuery4";
-            this.btnQuery4.Shape = new DevComponents.DotNetBar.RoundRectangleShapeDescriptor();
-            this.btnQuery4.Size = new System.Drawing.Size(75, 23);
-            this.btnQuery4.TabIndex = 131;
-            this.btnQuery4.Text = "查询";
-            this.btnQuery4.Click += new System.EventHandler(this.btnQuery4_Click);
+            this.btnQuery.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnQuery.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.btnQuery.Location = new System.Drawing.Point(487, 12);
+            this.btnQuery.Name = "btnQuery";
+            this.btnQuery.Shape = new DevComponents.DotNetBar.RoundRectangleShapeDescriptor();
+            this.btnQuery.Size = new System.Drawing.Size(75, 23);
+            this.btnQuery.TabIndex = 131;
+            this.btnQuery.Text = "查询";
+            this.btnQuery.Click += new System.EventHandler(this.btnQuery_Click);
             // 
             // labelX7
             // 
@@ -417,75 +417,75 @@ namespace EmployeeManage
             this.labelX7.TabIndex = 130;
             this.labelX7.Text = "—";
             // 
-            // dtEndDate4
+            // dtEndDate
             // 
-            this.dtEndDate4.AutoSelectDate = true;
-            this.dtEndDate4.BackgroundStyle.Class = "DateTimeInputBackground";
-            this.dtEndDate4.BorderColorFocused = System.Drawing.Color.FromArgb(255, 190, 99);
-            this.dtEndDate4.ButtonDropDown.Visible = true;
-            this.dtEndDate4.ControlDescription = "发放日期";
-            this.dtEndDate4.DatatimeType = Sydanix.Controls.SydanixDataTimeInput.DataTimeType.Date;
-            this.dtEndDate4.DtEnd = null;
-            this.dtEndDate4.DtStart = null;
-            this.dtEndDate4.Format = DevComponents.Editors.eDateTimePickerFormat.Long;
-            this.dtEndDate4.IsChoose = false;
-            this.dtEndDate4.Location = new System.Drawing.Point(284, 11);
-            this.dtEndDate4.MinDate = new System.DateTime(1900, 1, 1, 0, 0, 0, 0);
-            this.dtEndDate4.MonthCalendar.AnnuallyMarkedDates = new System.DateTime[0];
-            this.dtEndDate4.MonthCalendar.BackgroundStyle.BackColor = System.Drawing.SystemColors.Window;
-            this.dtEndDate4.MonthCalendar.ClearButtonVisible = true;
-            this.dtEndDate4.MonthCalendar.CommandsBackgroundStyle.BackColor2SchemePart = DevComponents.DotNetBar.eColorSchemePart.BarBackground2;
-            this.dtEndDate4.MonthCalendar.CommandsBackgroundStyle.BackColorGradientAngle = 90;
-            this.dtEndDate4.MonthCalendar.CommandsBackgroundStyle.BackColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarBackground;
-            this.dtEndDate4.MonthCalendar.CommandsBackgroundStyle.BorderTop = DevComponents.DotNetBar.eStyleBorderType.Solid;
-            this.dtEndDate4.MonthCalendar.CommandsBackgroundStyle.BorderTopColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarDockedBorder;
-            this.dtEndDate4.MonthCalendar.CommandsBackgroundStyle.BorderTopWidth = 1;
-            this.dtEndDate4.MonthCalendar.DisplayMonth = new System.DateTime(2009, 10, 1, 0, 0, 0, 0);
-            this.dtEndDate4.MonthCalendar.MarkedDates = new System.DateTime[0];
-            this.dtEndDate4.MonthCalendar.MonthlyMarkedDates = new System.DateTime[0];
-            this.dtEndDate4.MonthCalendar.NavigationBackgroundStyle.BackColor2SchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
-            this.dtEndDate4.MonthCalendar.NavigationBackgroundStyle.BackColorGradientAngle = 90;
-            this.dtEndDate4.MonthCalendar.NavigationBackgroundStyle.BackColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
-            this.dtEndDate4.MonthCalendar.TodayButtonVisible = true;
-            this.dtEndDate4.MonthCalendar.WeeklyMarkedDays = new System.DayOfWeek[0];
-            this.dtEndDate4.Name = "dtEndDate4";
-            this.dtEndDate4.Size = new System.Drawing.Size(177, 21);
-            this.dtEndDate4.TabIndex = 136;
+            this.dtEndDate.AutoSelectDate = true;
+            this.dtEndDate.BackgroundStyle.Class = "DateTimeInputBackground";
+            this.dtEndDate.BorderColorFocused = System.Drawing.Color.FromArgb(255, 190, 99);
+            this.dtEndDate.ButtonDropDown.Visible = true;
+            this.dtEndDate.ControlDescription = "发放日期";
+            this.dtEndDate.DatatimeType = Sydanix.Controls.SydanixDataTimeInput.DataTimeType.Date;
+            this.dtEndDate.DtEnd = null;
+            this.dtEndDate.DtStart = null;
+            this.dtEndDate.Format = DevComponents.Editors.eDateTimePickerFormat.Long;
+            this.dtEndDate.IsChoose = false;
+            this.dtEndDate.Location = new System.Drawing.Point(284, 11);
+            this.dtEndDate.MinDate = new System.DateTime(1900, 1, 1, 0, 0, 0, 0);
+            this.dtEndDate.MonthCalendar.AnnuallyMarkedDates = new System.DateTime[0];
+            this.dtEndDate.MonthCalendar.BackgroundStyle.BackColor = System.Drawing.SystemColors.Window;
+            this.dtEndDate.MonthCalendar.ClearButtonVisible = true;
+            this.dtEndDate.MonthCalendar.CommandsBackgroundStyle.BackColor2SchemePart = DevComponents.DotNetBar.eColorSchemePart.BarBackground2;
+            this.dtEndDate.MonthCalendar.CommandsBackgroundStyle.BackColorGradientAngle = 90;
+            this.dtEndDate.MonthCalendar.CommandsBackgroundStyle.BackColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarBackground;
+            this.dtEndDate.MonthCalendar.CommandsBackgroundStyle.BorderTop = DevComponents.DotNetBar.eStyleBorderType.Solid;
+            this.dtEndDate.MonthCalendar.CommandsBackgroundStyle.BorderTopColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarDockedBorder;
+            this.dtEndDate.MonthCalendar.CommandsBackgroundStyle.BorderTopWidth = 1;
+            this.dtEndDate.MonthCalendar.DisplayMonth = new System.DateTime(2009, 10, 1, 0, 0, 0, 0);
+            this.dtEndDate.MonthCalendar.MarkedDates = new System.DateTime[0];
+            this.dtEndDate.MonthCalendar.MonthlyMarkedDates = new System.DateTime[0];
+            this.dtEndDate.MonthCalendar.NavigationBackgroundStyle.BackColor2SchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.dtEndDate.MonthCalendar.NavigationBackgroundStyle.BackColorGradientAngle = 90;
+            this.dtEndDate.MonthCalendar.NavigationBackgroundStyle.BackColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.dtEndDate.MonthCalendar.TodayButtonVisible = true;
+            this.dtEndDate.MonthCalendar.WeeklyMarkedDays = new System.DayOfWeek[0];
+            this.dtEndDate.Name = "dtEndDate";
+            this.dtEndDate.Size = new System.Drawing.Size(177, 21);
+            this.dtEndDate.TabIndex = 136;
             // 
-            // dtStartDate4
+            // dtStartDate
             // 
-            this.dtStartDate4.AutoSelectDate = true;
-            this.dtStartDate4.BackgroundStyle.Class = "DateTimeInputBackground";
-            this.dtStartDate4.BorderColorFocused = System.Drawing.Color.FromArgb(255, 190, 99);
-            this.dtStartDate4.ButtonDropDown.Visible = true;
-            this.dtStartDate4.ControlDescription = "发放日期";
-            this.dtStartDate4.DatatimeType = Sydanix.Controls.SydanixDataTimeInput.DataTimeType.Date;
-            this.dtStartDate4.DtEnd = null;
-            this.dtStartDate4.DtStart = null;
-            this.dtStartDate4.Format = DevComponents.Editors.eDateTimePickerFormat.Long;
-            this.dtStartDate4.IsChoose = false;
-            this.dtStartDate4.Location = new System.Drawing.Point(79, 11);
-            this.dtStartDate4.MinDate = new System.DateTime(1900, 1, 1, 0, 0, 0, 0);
-            this.dtStartDate4.MonthCalendar.AnnuallyMarkedDates = new System.DateTime[0];
-            this.dtStartDate4.MonthCalendar.BackgroundStyle.BackColor = System.Drawing.SystemColors.Window;
-            this.dtStartDate4.MonthCalendar.ClearButtonVisible = true;
-            this.dtStartDate4.MonthCalendar.CommandsBackgroundStyle.BackColor2SchemePart = DevComponents.DotNetBar.eColorSchemePart.BarBackground2;
-            this.dtStartDate4.MonthCalendar.CommandsBackgroundStyle.BackColorGradientAngle = 90;
-            this.dtStartDate4.MonthCalendar.CommandsBackgroundStyle.BackColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarBackground;
-            this.dtStartDate4.MonthCalendar.CommandsBackgroundStyle.BorderTop = DevComponents.DotNetBar.eStyleBorderType.Solid;
-            this.dtStartDate4.MonthCalendar.CommandsBackgroundStyle.BorderTopColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarDockedBorder;
-            this.dtStartDate4.MonthCalendar.CommandsBackgroundStyle.BorderTopWidth = 1;
-            this.dtStartDate4.MonthCalendar.DisplayMonth = new System.DateTime(2009, 10, 1, 0, 0, 0, 0);
-            this.dtStartDate4.MonthCalendar.MarkedDates = new System.DateTime[0];
-            this.dtStartDate4.MonthCalendar.MonthlyMarkedDates = new System.DateTime[0];
-            this.dtStartDate4.MonthCalendar.NavigationBackgroundStyle.BackColor2SchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
-            this.dtStartDate4.MonthCalendar.NavigationBackgroundStyle.BackColorGradientAngle = 90;
-            this.dtStartDate4.MonthCalendar.NavigationBackgroundStyle.BackColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
-            this.dtStartDate4.MonthCalendar.TodayButtonVisible = true;
-            this.dtStartDate4.MonthCalendar.WeeklyMarkedDays = new System.DayOfWeek[0];
-            this.dtStartDate4.Name = "dtStartDate4";
-            this.dtStartDate4.Size = new System.Drawing.Size(177, 21);
-            this.dtStartDate4.TabIndex = 129;
+            this.dtStartDate.AutoSelectDate = true;
+            this.dtStartDate.BackgroundStyle.Class = "DateTimeInputBackground";
+            this.dtStartDate.BorderColorFocused = System.Drawing.Color.FromArgb(255, 190, 99);
+            this.dtStartDate.ButtonDropDown.Visible = true;
+            this.dtStartDate.ControlDescription = "发放日期";
+            this.dtStartDate.DatatimeType = Sydanix.Controls.SydanixDataTimeInput.DataTimeType.Date;
+            this.dtStartDate.DtEnd = null;
+            this.dtStartDate.DtStart = null;
+            this.dtStartDate.Format = DevComponents.Editors.eDateTimePickerFormat.Long;
+            this.dtStartDate.IsChoose = false;
+            this.dtStartDate.Location = new System.Drawing.Point(79, 11);
+            this.dtStartDate.MinDate = new System.DateTime(1900, 1, 1, 0, 0, 0, 0);
+            this.dtStartDate.MonthCalendar.AnnuallyMarkedDates = new System.DateTime[0];
+            this.dtStartDate.MonthCalendar.BackgroundStyle.BackColor = System.Drawing.SystemColors.Window;
+            this.dtStartDate.MonthCalendar.ClearButtonVisible = true;
+            this.dtStartDate.MonthCalendar.CommandsBackgroundStyle.BackColor2SchemePart = DevComponents.DotNetBar.eColorSchemePart.BarBackground2;
+            this.dtStartDate.MonthCalendar.CommandsBackgroundStyle.BackColorGradientAngle = 90;
+            this.dtStartDate.MonthCalendar.CommandsBackgroundStyle.BackColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarBackground;
+            this.dtStartDate.MonthCalendar.CommandsBackgroundStyle.BorderTop = DevComponents.DotNetBar.eStyleBorderType.Solid;
+            this.dtStartDate.MonthCalendar.CommandsBackgroundStyle.BorderTopColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarDockedBorder;
+            this.dtStartDate.MonthCalendar.CommandsBackgroundStyle.BorderTopWidth = 1;
+            this.dtStartDate.MonthCalendar.DisplayMonth = new System.DateTime(2009, 10, 1, 0, 0, 0, 0);
+            this.dtStartDate.MonthCalendar.MarkedDates = new System.DateTime[0];
+            this.dtStartDate.MonthCalendar.MonthlyMarkedDates = new System.DateTime[0];
+            this.dtStartDate.MonthCalendar.NavigationBackgroundStyle.BackColor2SchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.dtStartDate.MonthCalendar.NavigationBackgroundStyle.BackColorGradientAngle = 90;
+            this.dtStartDate.MonthCalendar.NavigationBackgroundStyle.BackColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.dtStartDate.MonthCalendar.TodayButtonVisible = true;
+            this.dtStartDate.MonthCalendar.WeeklyMarkedDays = new System.DayOfWeek[0];
+            this.dtStartDate.Name = "dtStartDate";
+            this.dtStartDate.Size = new System.Drawing.Size(177, 21);
+            this.dtStartDate.TabIndex = 129;
             // 
             // labelX8
             // 
@@ -501,8 +501,8 @@ namespace EmployeeManage
             // 
             this.panelEx2.CanvasColor = System.Drawing.SystemColors.Control;
             this.panelEx2.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
-            this.panelEx2.Controls.Add(this.dgv412);
-            this.panelEx2.Controls.Add(this.txtStat412);
+            this.panelEx2.Controls.Add(this.dgvLeaveDay);
+            this.panelEx2.Controls.Add(this.txtStat);
             this.panelEx2.Controls.Add(this.panelEx8);
             this.panelEx2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelEx2.Location = new System.Drawing.Point(0, 43);
@@ -517,12 +517,12 @@ namespace EmployeeManage
             this.panelEx2.Style.GradientAngle = 90;
             this.panelEx2.TabIndex = 1;
             // 
-            // dgv412
+            // dgvLeaveDay
             // 
-            this.dgv412.AllowUserToAddRows = false;
-            this.dgv412.AllowUserToDeleteRows = false;
-            this.dgv412.AllowUserToResizeRows = false;
-            this.dgv412.BackgroundColor = System.Drawing.Color.White;
+            this.dgvLeaveDay.AllowUserToAddRows = false;
+            this.dgvLeaveDay.AllowUserToDeleteRows = false;
+            this.dgvLeaveDay.AllowUserToResizeRows = false;
+            this.dgvLeaveDay.BackgroundColor = System.Drawing.Color.White;
             headerStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             headerStyle.BackColor = System.Drawing.SystemColors.Control;
             headerStyle.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
@@ -530,9 +530,9 @@ namespace EmployeeManage
             headerStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             headerStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             headerStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dgv412.ColumnHeadersDefaultCellStyle = headerStyle;
-            this.dgv412.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgv412.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dgvLeaveDay.ColumnHeadersDefaultCellStyle = headerStyle;
+            this.dgvLeaveDay.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvLeaveDay.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.EmployeeName,
             this.Days,
             this.Hours,
@@ -544,20 +544,20 @@ namespace EmployeeManage
             cellStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             cellStyle.SelectionForeColor = System.Drawing.SystemColors.ControlText;
             cellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.dgv412.DefaultCellStyle = cellStyle;
-            this.dgv412.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dgv412.GridColor = System.Drawing.Color.FromArgb(208, 215, 229);
-            this.dgv412.HighlightSelectedColumnHeaders = false;
-            this.dgv412.Location = new System.Drawing.Point(0, 0);
-            this.dgv412.MultiSelect = false;
-            this.dgv412.Name = "dgv412";
-            this.dgv412.ReadOnly = true;
-            this.dgv412.RowHeadersWidth = 30;
-            this.dgv412.RowTemplate.Height = 23;
-            this.dgv412.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgv412.Size = new System.Drawing.Size(1180, 503);
-            this.dgv412.TabIndex = 16;
-            this.dgv412.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgv412_DataBindingComplete);
+            this.dgvLeaveDay.DefaultCellStyle = cellStyle;
+            this.dgvLeaveDay.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgvLeaveDay.GridColor = System.Drawing.Color.FromArgb(208, 215, 229);
+            this.dgvLeaveDay.HighlightSelectedColumnHeaders = false;
+            this.dgvLeaveDay.Location = new System.Drawing.Point(0, 0);
+            this.dgvLeaveDay.MultiSelect = false;
+            this.dgvLeaveDay.Name = "dgvLeaveDay";
+            this.dgvLeaveDay.ReadOnly = true;
+            this.dgvLeaveDay.RowHeadersWidth = 30;
+            this.dgvLeaveDay.RowTemplate.Height = 23;
+            this.dgvLeaveDay.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvLeaveDay.Size = new System.Drawing.Size(1180, 503);
+            this.dgvLeaveDay.TabIndex = 16;
+            this.dgvLeaveDay.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvLeaveDay_DataBindingComplete);
             // 
             // EmployeeName
             // 
@@ -599,22 +599,22 @@ namespace EmployeeManage
             this.WageMoney.ReadOnly = true;
             this.WageMoney.Width = 130;
             // 
-            // txtStat412
+            // txtStat
             // 
-            this.txtStat412.BackColor = System.Drawing.Color.White;
-            this.txtStat412.Border.Class = "TextBoxBorder";
-            this.txtStat412.ControlDescription = "";
-            this.txtStat412.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.txtStat412.FocusColor = System.Drawing.Color.FromArgb(255, 190, 99);
-            this.txtStat412.ForeColor = System.Drawing.Color.Red;
-            this.txtStat412.InputType = Sydanix.Controls.inputType.String;
-            this.txtStat412.IsEmpty = true;
-            this.txtStat412.IsRegexvalidation = false;
-            this.txtStat412.Location = new System.Drawing.Point(0, 503);
-            this.txtStat412.Name = "txtStat412";
-            this.txtStat412.ReadOnly = true;
-            this.txtStat412.Size = new System.Drawing.Size(1180, 21);
-            this.txtStat412.TabIndex = 15;
+            this.txtStat.BackColor = System.Drawing.Color.White;
+            this.txtStat.Border.Class = "TextBoxBorder";
+            this.txtStat.ControlDescription = "";
+            this.txtStat.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.txtStat.FocusColor = System.Drawing.Color.FromArgb(255, 190, 99);
+            this.txtStat.ForeColor = System.Drawing.Color.Red;
+            this.txtStat.InputType = Sydanix.Controls.inputType.String;
+            this.txtStat.IsEmpty = true;
+            this.txtStat.IsRegexvalidation = false;
+            this.txtStat.Location = new System.Drawing.Point(0, 503);
+            this.txtStat.Name = "txtStat";
+            this.txtStat.ReadOnly = true;
+            this.txtStat.Size = new System.Drawing.Size(1180, 21);
+            this.txtStat.TabIndex = 15;
             // 
             // panelEx8
             // 
@@ -664,10 +664,10 @@ namespace EmployeeManage
             this.Text = "员工请假统计";
             this.Load += new System.EventHandler(this.EmployeeFeeDayFrm_Load);
             this.panelEx1.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.dtEndDate4)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dtStartDate4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtEndDate)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtStartDate)).EndInit();
             this.panelEx2.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.dgv412)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvLeaveDay)).EndInit();
             this.panelEx8.ResumeLayout(false);
             this.ResumeLayout(false);
         }

@@ -126,24 +126,24 @@ namespace EmployeeManage.Tests
             {
                 var form = new EmployeeFeeDayFrm();
                 form.Show();
-                var grid = Ui.Find<DataGridView>(form, "dgv412");
-                ((DateTimePicker)Ui.Find<DevComponents.Editors.DateTimeAdv.DateTimeInput>(form, "dtStartDate4")).Value = day.AddHours(2);
-                ((DateTimePicker)Ui.Find<DevComponents.Editors.DateTimeAdv.DateTimeInput>(form, "dtEndDate4")).Value = day.AddHours(2);
-                Ui.Find<Button>(form, "btnQuery4").PerformClick();
+                var grid = Ui.Find<DataGridView>(form, "dgvLeaveDay");
+                ((DateTimePicker)Ui.Find<DevComponents.Editors.DateTimeAdv.DateTimeInput>(form, "dtStartDate")).Value = day.AddHours(2);
+                ((DateTimePicker)Ui.Find<DevComponents.Editors.DateTimeAdv.DateTimeInput>(form, "dtEndDate")).Value = day.AddHours(2);
+                Ui.Find<Button>(form, "btnQuery").PerformClick();
                 Ui.WaitFor(() => Ui.Find<Label>(form, "labelStat").Text.StartsWith("查询完毕"));
 
                 Assert.Equal(name, grid.Rows.Cast<DataGridViewRow>().Single().Cells["EmployeeName"].Value);
-                Assert.Equal("共1项   天数总计：3.000        小时数总计：7.00         扣除工资金额总计：30.50元", Ui.Find<TextBox>(form, "txtStat412").Text);
+                Assert.Equal("共1项   天数总计：3.000        小时数总计：7.00         扣除工资金额总计：30.50元", Ui.Find<TextBox>(form, "txtStat").Text);
 
-                Ui.Find<Button>(form, "btnPrint413").PerformClick();
+                Ui.Find<Button>(form, "btnPrint").PerformClick();
                 Ui.Then<PrintPreviewDialog>(preview => preview.Close());
-                Ui.Find<Button>(form, "btnPrintView413").PerformClick();
+                Ui.Find<Button>(form, "btnPrintView").PerformClick();
                 Ui.Then(dialog => Ui.ChooseFile(dialog, file));
                 Ui.Answer(DialogResult.OK);
-                Ui.Find<Button>(form, "btnExcel423").PerformClick();
+                Ui.Find<Button>(form, "btnExcel").PerformClick();
 
-                Ui.Find<Button>(form, "btnReset4").PerformClick();
-                Assert.Equal("", Ui.Find<DevComponents.Editors.DateTimeAdv.DateTimeInput>(form, "dtStartDate4").Text);
+                Ui.Find<Button>(form, "btnReset").PerformClick();
+                Assert.Equal("", Ui.Find<DevComponents.Editors.DateTimeAdv.DateTimeInput>(form, "dtStartDate").Text);
                 Assert.Equal(0, grid.Rows.Count);
                 form.Close();
             });
