@@ -636,11 +636,7 @@ namespace EmployeeManage
                 {
                     DGVDataBind(strWhere);
                     this.dataBind();
-                    if (i < gv.Rows.Count)
-                    {
-                        gv.CurrentCell = gv.Rows[i].Cells[2];
-                        Gv_CellClick();
-                    }
+                    SelectRow(i);
                 }
             }
         }
@@ -730,11 +726,7 @@ namespace EmployeeManage
                 frm.ShowDialog();
                 DGVDataBind(strWhere);
                 this.dataBind();
-                if (i < gv.Rows.Count)
-                {
-                    gv.CurrentCell = gv.Rows[i].Cells[2];
-                    Gv_CellClick();
-                }
+                SelectRow(i);
 
             }
         }
@@ -747,12 +739,19 @@ namespace EmployeeManage
                 frm.ShowDialog();
                 DGVDataBind(strWhere);
                 this.dataBind();
-                if (i < gv.Rows.Count)
-                {
-                    gv.CurrentCell = gv.Rows[i].Cells[2];
-                    Gv_CellClick();
-                }
+                SelectRow(i);
 
+            }
+        }
+        /// <summary>
+        /// 重新绑定后，原行仍在列表中时选中它并显示明细
+        /// </summary>
+        private void SelectRow(int i)
+        {
+            if (i < gv.Rows.Count)
+            {
+                gv.CurrentCell = gv.Rows[i].Cells[2];
+                Gv_CellClick();
             }
         }
         public override void dataBind()
